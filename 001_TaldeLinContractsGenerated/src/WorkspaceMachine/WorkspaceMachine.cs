@@ -1,0 +1,79 @@
+namespace TaldeLin.Contracts.Generated.WorkspaceMachine
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
+    public record WorkspaceMachine : System.IEquatable<WorkspaceMachine>
+    {
+        [System.Text.Json.Serialization.JsonPropertyName("gmail")]
+        public required string Gmail { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("machine_id")]
+        public required string MachineId { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("machine_name")]
+        public required string MachineName { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("os")]
+        public required string Os { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("root_path")]
+        public required string RootPath { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("projects")]
+        public required System.Collections.Generic.ICollection<WorkspaceMachineprojects> Projects { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("created_at")]
+        public required string CreatedAt { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("updated_at")]
+        public required string UpdatedAt { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("last_seen_at")]
+        public required string LastSeenAt { get; init; }
+
+        [System.Text.Json.Serialization.JsonConstructor]
+        public WorkspaceMachine(string createdAt, string gmail, string lastSeenAt, string machineId, string machineName, string os, System.Collections.Generic.ICollection<WorkspaceMachineprojects> projects, string rootPath, string updatedAt)
+        {
+            Gmail = gmail;
+            MachineId = machineId;
+            MachineName = machineName;
+            Os = os;
+            RootPath = rootPath;
+            Projects = projects;
+            CreatedAt = createdAt;
+            UpdatedAt = updatedAt;
+            LastSeenAt = lastSeenAt;
+        }
+    }
+}
+
+namespace TaldeLin.Contracts.Generated.WorkspaceMachine
+{
+    using System = global::System;
+
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
+    public record WorkspaceMachineprojects : System.IEquatable<WorkspaceMachineprojects>
+    {
+        [System.Text.Json.Serialization.JsonPropertyName("project_id")]
+        public required string ProjectId { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("relative_path")]
+        public required string RelativePath { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("remote_url")]
+        public required WorkspaceMachineRemoteUrl RemoteUrl { get; init; }
+
+        [System.Text.Json.Serialization.JsonPropertyName("linked_at")]
+        public required string LinkedAt { get; init; }
+
+        [System.Text.Json.Serialization.JsonConstructor]
+        public WorkspaceMachineprojects(string linkedAt, string projectId, string relativePath, WorkspaceMachineRemoteUrl remoteUrl)
+        {
+            ProjectId = projectId;
+            RelativePath = relativePath;
+            RemoteUrl = remoteUrl;
+            LinkedAt = linkedAt;
+        }
+    }
+}
