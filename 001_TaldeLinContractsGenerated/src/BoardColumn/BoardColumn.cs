@@ -1,4 +1,3 @@
-using System = global::System;
 
 namespace TaldeLin.Contracts.Generated.BoardColumn {
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]

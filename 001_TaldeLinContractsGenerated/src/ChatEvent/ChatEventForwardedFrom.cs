@@ -1,6 +1,5 @@
 #pragma warning disable // Unreachable code detected
 
-using System = global::System;
 
 namespace TaldeLin.Contracts.Generated.ChatEvent
 {

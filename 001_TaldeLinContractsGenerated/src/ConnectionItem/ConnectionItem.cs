@@ -1,4 +1,3 @@
-using System = global::System;
 using Collections = global::System.Collections;
 using System.Text.Json;
 using System.Text.Json.Serialization;

@@ -1,8 +1,7 @@
-using System = global::System;
-using Json = global::System.Text.Json.Serialization;
 
 namespace TaldeLin.Contracts.Generated.ConversationItem
 {
+    using Json = global::System.Text.Json.Serialization;
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
     public record ConversationItem
     {

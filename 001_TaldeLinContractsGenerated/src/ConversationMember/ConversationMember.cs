@@ -1,4 +1,3 @@
-using System = global::System;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Text.Json.Serialization;
@@ -57,14 +56,6 @@ namespace TaldeLin.Contracts.Generated.ConversationMember
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public enum ConversationMemberConversationMemberRole
-    {
-        
-        MEMBER = 0,
-        ADMIN = 1,
-        GUEST = 2,
-    }
 }
 
 namespace TaldeLin.Contracts.Generated.ConversationMemberItem
@@ -133,14 +124,6 @@ namespace TaldeLin.Contracts.Generated.ConversationMemberItem
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public enum ConversationMemberItemConversationMemberItemRole
-    {
-        
-        MEMBER = 0,
-        ADMIN = 1,
-        GUEST = 2,
-    }
 
     #pragma warning restore 8073, 3016, CS8714
     #pragma warning restore CS8618 // Non-nullable field is uninitialized.

@@ -1,4 +1,3 @@
-using System = global::System;
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -75,22 +74,6 @@ namespace TaldeLin.Contracts.Generated.CreateCalendarEvent
         }
     }
     
-    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public enum CreateCalendarEventCreateCalendarEventColor
-    {
-        
-        RED = 0,
-        PINK = 1,
-        INDIGO = 2,
-        PURPLE = 3,
-        BLUE = 4,
-        CYAN = 5,
-        TEAL = 6,
-        GREEN = 7,
-        LIME = 8,
-        AMBER = 9,
-        ORANGE = 10,
-    }
 
     #pragma warning restore 8073, 3016, CS8714
     #pragma warning restore CS8618 // Non-nullable field is uninitialized.

@@ -57,21 +57,6 @@ namespace TaldeLin.Contracts.Generated.WsMessage
         public required string Timestamp { get; init; }
     }
 
-    [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public enum WsMessageWsMessageEvent
-    {
-        [global::System.Runtime.Serialization.EnumMember(Value = @"connected")]
-        Connected = 0,
-        
-        [global::System.Runtime.Serialization.EnumMember(Value = @"join")]
-        Join = 1,
-        
-        [global::System.Runtime.Serialization.EnumMember(Value = @"object:state")]
-        ObjectState = 2,
-        
-        [global::System.Runtime.Serialization.EnumMember(Value = @"disconnect")]
-        Disconnect = 3,
-    }
 
 }
 

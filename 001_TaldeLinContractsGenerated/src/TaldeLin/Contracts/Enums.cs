@@ -1,6 +1,7 @@
 using TaldeLin.Contracts.Generated.TaskBoard;
 using TaldeLin.Contracts.Generated.TaskStatus;
 using TaldeLin.Contracts.Generated.TaskType;
+using TaskStatus = TaldeLin.Contracts.Generated.TaskStatus.TaskStatus;
 
 namespace TaldeLin.Contracts;
 
