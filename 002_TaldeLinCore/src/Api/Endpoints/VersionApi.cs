@@ -1,3 +1,5 @@
+using TaldeLin.Contracts.Generated.ProjectVersion;
+
 namespace TaldeLin.Core.Api.Endpoints;
 
 /// <summary>Project version-history client.</summary>
