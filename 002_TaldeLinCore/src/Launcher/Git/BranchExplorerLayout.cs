@@ -44,7 +44,7 @@ public static class BranchExplorerLayout
                 union.Add(commit.Hash);
             }
 
-            string? fork = node.ForkHash;
+            string? fork = node.DivergenceHash;
             if (fork is { Length: > 0 })
             {
                 union.Add(fork);
@@ -73,13 +73,13 @@ public static class BranchExplorerLayout
         Dictionary<string, (int Min, int Max)> groupSpan = new (StringComparer.Ordinal);
         foreach (BranchNode node in nodes)
         {
-            string? parentName = node.ParentBranch;
+            string? parentName = node.Parent;
             if (parentName == null || parentName.Length == 0)
             {
                 continue;
             }
 
-            string? fork = node.ForkHash;
+            string? fork = node.DivergenceHash;
             if (fork == null || fork.Length == 0 || !col.TryGetValue(fork, out int forkCol))
             {
                 continue;
@@ -114,7 +114,7 @@ public static class BranchExplorerLayout
                 {
                     own.Add(new ExplorerCommit(
                         commit.Hash,
-                        commit.Short,
+                        commit.ShortHash,
                         commit.Subject,
                         commit.Author,
                         commit.Date,
@@ -171,7 +171,7 @@ public static class BranchExplorerLayout
         List<ExplorerFork> forks = new ();
         foreach (BranchNode node in nodes)
         {
-            string? parent = node.ParentBranch;
+            string? parent = node.Parent;
             if (parent == null || parent.Length == 0
                 || !phantomLane.TryGetValue(node.Name, out int forkX)
                 || !laneByBranch.TryGetValue(parent, out ExplorerLane parentLane))
