@@ -10,8 +10,8 @@ public interface IProcessSpawner
         string fileName,
         IReadOnlyList<string> arguments,
         string workingDirectory,
-        IReadOnlyDictionary<string, string> environment,
+        IReadOnlyDictionary<string, string>? environment,
         Action<string> onStdout,
         Action<string> onStderr,
-        Action<int, string> onExit);
+        Action<int, string?> onExit);
 }

@@ -110,10 +110,10 @@ public sealed class ProcessController
             try
             {
                 spawned = _spawner.Spawn(
-                    executable: tokens[0],
+                    fileName: tokens[0],
                     arguments: tokens.Skip(1).ToList(),
-                    cwd: cwd,
-                    env: service.Env,
+                    workingDirectory: cwd,
+                    environment: service.Env,
                     onStdout: text => Log(serviceId, "stdout", text),
                     onStderr: text => Log(serviceId, "stderr", text),
                     onExit: (exitCode, signal) => HandleExit(serviceId, exitCode, signal));
@@ -358,7 +358,7 @@ public sealed class ProcessController
             state.Status = status;
             startedAt = state.StartedAtMs;
         }
-        _eventSink?.OnStatus(serviceId, status, startedAt);
+        _eventSink?.OnStatus(serviceId, status, status is ServiceStatus.Stopped or ServiceStatus.Crashed ? null : startedAt);
     }
 
     private void Log(string serviceId, string stream, string text)
