@@ -6,12 +6,12 @@ namespace TaldeLin.Core.Launcher;
 /// <summary>
 /// Tells whether something accepts TCP connections on a local port (IPv4, then IPv6 loopback).
 /// </summary>
-public class PortProbe
+public sealed class PortProbe
 {
     private static readonly TimeSpan ConnectTimeout = TimeSpan.FromMilliseconds(750);
 
     /// <summary>True when a loopback connect succeeds; throws only when <paramref name="ct"/> is cancelled.</summary>
-    public virtual async Task<bool> ProbeAsync(int port, CancellationToken ct = default)
+    public async Task<bool> ProbeAsync(int port, CancellationToken ct = default)
     {
         foreach (var address in new[] { IPAddress.Loopback, IPAddress.IPv6Loopback })
         {

@@ -1,0 +1,93 @@
+using TaldeLin.Core.Launcher;
+
+namespace TaldeLin.Tests.Launcher;
+
+public sealed class ProcessControllerTests : IDisposable
+{
+    private readonly TempRoot _root = new();
+    private readonly RecordingSink _sink = new();
+
+    public void Dispose() => _root.Dispose();
+
+    private ProcessController Controller(params RegistryService[] services)
+    {
+        _root.Dir("svc");
+        var registry = new RegistryStore(_root.Safety, [new RegistryProject("demo", "Demo", "any", "svc", services, null, null)]);
+        return new ProcessController(registry, _root.Safety, eventSink: _sink);
+    }
+
+    private static RegistryService Service(string id, string cmd, int? port = null, string cwd = "svc") =>
+        new(id, id, cwd, cmd, new Dictionary<string, string> { ["TALDELIN_TEST"] = "1" }, port, false);
+
+    [Fact]
+    public async Task Starts_a_dev_server_until_live_then_restarts_and_stops_all()
+    {
+        var port = Proc.FreePort();
+        var controller = Controller(Service("demo-web", $"python3 -m http.server {port} --bind 127.0.0.1", port));
+
+        Assert.True(controller.Start("demo-web").Ok);
+        Assert.Equal(ServiceStatus.Running, controller.GetStatus("demo-web"));
+        var pid = controller.GetPid("demo-web")!.Value;
+        Assert.Equal("already running", controller.Start("demo-web").Error);
+        Assert.True(await Proc.Until(() => controller.GetStatus("demo-web") == ServiceStatus.Live));
+        Assert.Contains(_sink.Statuses, s => s.Status == ServiceStatus.Running && s.StartedAtMs is not null);
+
+        Assert.True((await controller.RestartAsync("demo-web")).Ok);
+        Assert.True(Proc.IsDead(pid));
+        Assert.NotEqual(pid, controller.GetPid("demo-web"));
+        Assert.True(await Proc.Until(() => controller.GetStatus("demo-web") == ServiceStatus.Live));
+
+        var newPid = controller.GetPid("demo-web")!.Value;
+        Assert.Equal(1, (await controller.StopAllAsync()).Stopped);
+        Assert.Equal(ServiceStatus.Stopped, controller.GetStatus("demo-web"));
+        Assert.Null(controller.GetPid("demo-web"));
+        Assert.True(Proc.IsDead(newPid));
+        Assert.False(await new PortProbe().ProbeAsync(port));
+    }
+
+    [Fact]
+    public async Task A_failing_command_crashes_with_its_stderr_logged()
+    {
+        var controller = Controller(Service("demo-bad", "bash -c \"echo boom-$TALDELIN_TEST >&2; exit 3\""));
+
+        Assert.True(controller.Start("demo-bad").Ok);
+
+        Assert.True(await Proc.Until(() => controller.GetStatus("demo-bad") == ServiceStatus.Crashed));
+        Assert.Contains(("demo-bad", "stderr", "boom-1\n"), _sink.Logs);
+        Assert.Contains(_sink.Logs, l => l.Stream == "sys" && l.Text.Contains("code=3"));
+        Assert.Equal((ServiceStatus.Crashed, (long?)null), _sink.Statuses.Select(s => (s.Status, s.StartedAtMs)).Last());
+    }
+
+    [Fact]
+    public async Task Stop_kills_the_whole_process_tree()
+    {
+        var controller = Controller(Service("demo-tree", "bash -c 'sleep 300 & sleep 300 & wait'"));
+        Assert.True(controller.Start("demo-tree").Ok);
+        var pid = controller.GetPid("demo-tree")!.Value;
+        Assert.True(await Proc.Until(() => Proc.ChildrenOf(pid).Count == 2));
+        var children = Proc.ChildrenOf(pid);
+
+        Assert.True((await controller.StopAsync("demo-tree")).Ok);
+
+        Assert.Equal(ServiceStatus.Stopped, controller.GetStatus("demo-tree"));
+        Assert.True(await Proc.Until(() => children.Append(pid).All(Proc.IsDead)));
+        Assert.Equal("not running", (await controller.StopAsync("demo-tree")).Error);
+    }
+
+    [Theory]
+    [InlineData("nope", "svc", "true", "unknown service")]
+    [InlineData("demo-x", "../elsewhere", "true", "path outside root")]
+    [InlineData("demo-x", "missing", "true", "cwd not found")]
+    [InlineData("demo-x", "svc", "  ", "empty command")]
+    [InlineData("demo-x", "svc", "bash -c 'unclosed", "empty command")]
+    [InlineData("demo-x", "svc", "/no/such/program", "spawn failed")]
+    public void Start_refusals(string id, string cwd, string cmd, string error)
+    {
+        var controller = Controller(Service("demo-x", cmd, cwd: cwd));
+
+        Assert.Equal(error, controller.Start(id).Error);
+
+        Assert.Equal(id == "nope" ? ServiceStatus.Stopped : ServiceStatus.Crashed, controller.GetStatus(id));
+        Assert.Null(controller.GetPid(id));
+    }
+}
