@@ -124,7 +124,7 @@ public sealed class AuthSession : IAuthSession
     /// typed error name, not message text.
     /// </summary>
     public static bool IsAlreadySignedInError(SignInResult.Failed failed) =>
-        failed.ErrorName == AlreadySignedInError ||
+        failed.ErrorCode == AlreadySignedInError ||
         // Older SRP stacks didn't type it; fall back to the message Cognito ships.
         failed.Message.Contains("already a signed in user", StringComparison.Ordinal);
 

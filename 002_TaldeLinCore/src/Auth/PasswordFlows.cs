@@ -46,7 +46,7 @@ public sealed class PasswordFlows
         var accepted = (InviteAcceptOutcome.Accepted)outcome;
         // Signs in with the invited email from the accept response, not with any address typed by
         // the user.
-        AuthResult signIn = await _session.SignInReconcilingAsync(accepted.InvitedEmail, password, cancellationToken).ConfigureAwait(false);
+        SignInResult signIn = await _session.SignInReconcilingAsync(accepted.InvitedEmail, password, cancellationToken).ConfigureAwait(false);
         return new AcceptInviteResult.SignedIn(signIn);
     }
 

@@ -69,7 +69,7 @@ public sealed class TokenRefreshScheduler : IDisposable
     {
         // A token already inside the margin or past expiry gives a negative delay, clamped to zero
         // so the refresh runs at once.
-        var delay = tokens.ExpiresAt - RefreshMargin - DateTimeOffset.UtcNow;
+        var delay = tokens.ExpiresAtUtc - RefreshMargin - DateTimeOffset.UtcNow;
         if (delay < TimeSpan.Zero)
             delay = TimeSpan.Zero;
 
