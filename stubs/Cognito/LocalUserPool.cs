@@ -2,7 +2,7 @@
 // Its whole state lives in one JSON file named by TALDELIN_COGNITO_USERS, so every client, pool and
 // process (the Gateway stand-in included) sees the same users, refresh tokens and reset codes:
 //   { "users": [ { "email", "password", "name", "new_password_required" } ],
-//     "refresh_tokens": { token: { "email", "client_id", "revoked" } },
+//     "refresh_tokens": { token: { "email", "client_id", "pool_id", "revoked" } },
 //     "sessions": { id: { "email", "expires_at" } }, "reset_codes": { email: { "code", "expires_at" } } }
 // Each change is one read-modify-write made while the file is held open with FileShare.None.
 using System.Security.Cryptography;
