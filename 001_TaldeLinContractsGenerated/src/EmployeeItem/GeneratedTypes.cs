@@ -94,7 +94,7 @@ namespace TaldeLin.Contracts.Generated.File
     }
     
     /// <summary>
-    /// Possible values: [TASK, DOCS, ARCHIVE]
+    /// Possible values: [TASK, DOCS, ARCHIVE, PROJECT_MANAGEMENT, RECEIPTS, COMMENT_BOX]
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
     public enum FileFileFolderKind
@@ -111,6 +111,18 @@ namespace TaldeLin.Contracts.Generated.File
         [System.Runtime.Serialization.EnumMember(Value = @"ARCHIVE")]
         [System.Text.Json.Serialization.JsonStringEnumMemberName(@"ARCHIVE")]
         ARCHIVE = 2,
+    
+        [System.Runtime.Serialization.EnumMember(Value = @"PROJECT_MANAGEMENT")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName(@"PROJECT_MANAGEMENT")]
+        PROJECT_MANAGEMENT = 3,
+    
+        [System.Runtime.Serialization.EnumMember(Value = @"RECEIPTS")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName(@"RECEIPTS")]
+        RECEIPTS = 4,
+    
+        [System.Runtime.Serialization.EnumMember(Value = @"COMMENT_BOX")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName(@"COMMENT_BOX")]
+        COMMENT_BOX = 5,
     
     }
     

@@ -74,5 +74,17 @@ namespace TaldeLin.Contracts.Generated.Permission
         [System.Runtime.Serialization.EnumMember(Value = @"VAULT_REVEAL")]
         [System.Text.Json.Serialization.JsonStringEnumMemberName("VAULT_REVEAL")]
         VAULT_REVEAL = 16,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"MANAGE_BOARDS")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName("MANAGE_BOARDS")]
+        MANAGE_BOARDS = 17,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"VIEW_ALL_TASKS")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName("VIEW_ALL_TASKS")]
+        VIEW_ALL_TASKS = 18,
+
+        [System.Runtime.Serialization.EnumMember(Value = @"VIEW_OWN_TASKS")]
+        [System.Text.Json.Serialization.JsonStringEnumMemberName("VIEW_OWN_TASKS")]
+        VIEW_OWN_TASKS = 19,
     }
 }

@@ -33,10 +33,10 @@ public static class AiActionKindExtensions
     {
         AiActionKind.Summarize => AiCompleteRequestAiCompleteRequestAction.Summarize,
         AiActionKind.Elaborate => AiCompleteRequestAiCompleteRequestAction.Elaborate,
-        AiActionKind.ImprovePrompt => AiCompleteRequestAiCompleteRequestAction.ImprovePrompt,
+        AiActionKind.ImprovePrompt => AiCompleteRequestAiCompleteRequestAction.Improve_prompt,
         AiActionKind.Rephrase => AiCompleteRequestAiCompleteRequestAction.Rephrase,
-        AiActionKind.TranslateToEnglish => AiCompleteRequestAiCompleteRequestAction.TranslateToEnglish,
-        AiActionKind.CustomPrompt => AiCompleteRequestAiCompleteRequestAction.CustomPrompt,
+        AiActionKind.TranslateToEnglish => AiCompleteRequestAiCompleteRequestAction.Translate_to_english,
+        AiActionKind.CustomPrompt => AiCompleteRequestAiCompleteRequestAction.Custom_prompt,
         _ => throw new ArgumentOutOfRangeException(nameof(kind))
     };
 }

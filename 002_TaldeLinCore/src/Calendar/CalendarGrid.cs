@@ -1,6 +1,6 @@
 using System.Globalization;
 using TaldeLin.Contracts.Generated.CalendarEvent;
-using TaldeLin.Contracts.Generated.Task;
+using Task = TaldeLin.Contracts.Generated.Task.Task;
 
 namespace TaldeLin.Core.Calendar;
 

@@ -36,14 +36,14 @@ public static class DocAccess
         IReadOnlyList<Contracts.Generated.Permission.Permission> myPermissions)
     {
         // For these two kinds only the staff flag counts; role and permissions are ignored.
-        if (spaceKind is DocSpaceKind.One or DocSpaceKind.Two)
+        if (spaceKind is DocSpaceKind.WIKI or DocSpaceKind.SPACE)
         {
             return isInternalStaff;
         }
 
         // A missing role or an External role is refused before permissions are checked, so an
         // explicit permission never lets them in.
-        if (myRole is null || myRole == ProjectProjectMyRole.External)
+        if (myRole is null || myRole == ProjectProjectMyRole.VIEWER)
         {
             return false;
         }
@@ -52,9 +52,9 @@ public static class DocAccess
         // role; the role fallback applies only to an empty or null list.
         if (myPermissions is { Count: > 0 })
         {
-            return myPermissions.Contains(Contracts.Generated.Permission.Permission.DocCreatePage);
+            return myPermissions.Contains(Contracts.Generated.Permission.Permission.DOC_CREATE);
         }
 
-        return myRole is ProjectProjectMyRole.Admin or ProjectProjectMyRole.Member;
+        return myRole is ProjectProjectMyRole.LEAD or ProjectProjectMyRole.CONTRIBUTOR;
     }
 }

@@ -12,8 +12,8 @@ public static class FileAccessResolution
 {
     /// <summary>Fallback when every ancestor in the chain is open (TS <c>PROJECT_ROOT_DEFAULT</c>).</summary>
     public static readonly EffectiveSharing ProjectRootDefault = new(
-        FileFileSharingMode.Everyone,
-        FileFileEveryoneLevel.Editor,
+        FileFileSharingMode.EVERYONE,
+        FileFileEveryoneLevel.EDIT,
         System.Array.Empty<Fileaccess_grants>()
     );
 
@@ -30,7 +30,7 @@ public static class FileAccessResolution
         // Ids of parents already followed, so a parent chain that loops ends after one pass
         // instead of spinning forever.
         var seen = new HashSet<string>();
-        while (current.SharingMode == FileFileSharingMode.Open && current.ParentId is not null)
+        while (current.SharingMode == FileFileSharingMode.INHERIT && current.ParentId is not null)
         {
             if (!seen.Add(current.ParentId)) break; // cycle guard
             var parent = lookupParent(current.ParentId!);
@@ -39,7 +39,7 @@ public static class FileAccessResolution
         }
         // Reached when the chain ran out (no parent id, unknown parent or a cycle) while still
         // open, so no ancestor set a policy.
-        if (current.SharingMode == FileFileSharingMode.Open)
+        if (current.SharingMode == FileFileSharingMode.INHERIT)
             return ProjectRootDefault;
         return new EffectiveSharing(current.SharingMode, current.EveryoneLevel, current.AccessGrants);
     }

@@ -48,7 +48,7 @@ public static class FilePreview
     /// <summary>Detail-panel preview (TS <c>isPreviewableImageFile</c>): only images render.</summary>
     public static bool IsPreviewableImageFile(TaldeLin.Contracts.Generated.File.File file)
     {
-        return file.Type == FileFileType.File
+        return file.Type == FileFileType.FILE
                && file.CurrentVersion is not null
                && IsImageAttachment(file.CurrentVersion.Filename, file.CurrentVersion.ContentType);
     }

@@ -27,7 +27,7 @@ public sealed class FileUploadItem
     /// <summary>Re-openable content stream — the stand-in for the DOM <c>File</c> object.</summary>
     public required Func<Stream> OpenRead { get; init; }
 
-    public FileUploadItemStatus Status { get; set; } = FileUploadItemStatus.Queued;
+    public FileUploadItemStatus Status { get; set; } = FileUploadItemStatus.Pending;
 
     public string? Error { get; set; }
 }

@@ -17,9 +17,9 @@ public static class FileUploadRules
     {
         // Only these three folder kinds block uploads, and a null kind never does.
         return kind is
-            FileFileFolderKind.ProjectManagement or
-            FileFileFolderKind.Receipts or
-            FileFileFolderKind.CommentBox;
+            FileFileFolderKind.PROJECT_MANAGEMENT or
+            FileFileFolderKind.RECEIPTS or
+            FileFileFolderKind.COMMENT_BOX;
     }
 
     /// <summary>Mirrored attachment (comment/task attachment artifact) == read-only, mirrors
@@ -72,7 +72,7 @@ public static class FileUploadRules
         // these files.
         if (noUploadZone is not null) return false;
         if (IsMirroredAttachment(file)) return false;
-        return file.EffectiveLevel == FileFileEffectiveLevel.Editor;
+        return file.EffectiveLevel == FileFileEffectiveLevel.EDIT;
     }
 
     /// <summary>TS <c>canArchiveFile</c>: active file that may be mutated (not mirrored, not NoUpload).</summary>
@@ -82,7 +82,7 @@ public static class FileUploadRules
     {
         // Only plain files not yet archived, so folders and archived files are never archived
         // again.
-        return file.Type == FileFileType.File
+        return file.Type == FileFileType.FILE
                && file.ArchivedAt is null
                && CanMutateFileInFolder(file, noUploadZone);
     }
@@ -94,7 +94,7 @@ public static class FileUploadRules
     {
         // A folder with any folder kind is a system folder and cannot be deleted, whatever the
         // caller's level.
-        return file.Type == FileFileType.Folder
+        return file.Type == FileFileType.FOLDER
                && file.FolderKind is null
                && CanMutateFileInFolder(file, noUploadZone);
     }

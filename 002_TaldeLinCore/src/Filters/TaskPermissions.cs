@@ -35,7 +35,7 @@ public static class TaskPermissions
             return Permissions.CanPerformTaskAction(
                 ToEffectiveGrants(project),
                 board,
-                TaskAction.VIEW_TASK);
+                TaskAction.View);
         }
 
         // A non-empty explicit board list restricts viewing to those boards. An empty or null list

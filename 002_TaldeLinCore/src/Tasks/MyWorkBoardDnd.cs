@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using TaldeLin.Contracts.Generated.Task;
 using TaldeLin.Core.Filters;
+using TaldeLin.Contracts.Tasks;
 
 namespace TaldeLin.Core.Tasks;
 

@@ -1,0 +1,17 @@
+using TaldeLin.Contracts;
+using TaldeLin.Contracts.Generated.TaskBoard;
+
+namespace TaldeLin.Core.Filters;
+
+/// <summary>
+/// The caller's derived permission fields on a project (<c>my_grants</c>, <c>my_board_*</c>,
+/// <c>my_permissions</c>); each is null when the server did not send it.
+/// </summary>
+public sealed record ProjectPermissionFields
+{
+    public IReadOnlyList<RolePermissionGrant>? MyGrants { get; init; }
+    public IReadOnlyList<TaskBoard>? MyBoardView { get; init; }
+    public IReadOnlyList<TaskBoard>? MyBoardEdit { get; init; }
+    public IReadOnlyList<TaskBoard>? MyBoardCreate { get; init; }
+    public IReadOnlyList<TaldeLin.Contracts.Generated.Permission.Permission>? MyPermissions { get; init; }
+}
