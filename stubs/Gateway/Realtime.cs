@@ -67,7 +67,10 @@ static class Realtime
     {
         app.Map("/ws", Accept);
         app.MapPost("/drop", async (HttpContext http) =>
-            Http.Data(new JsonObject { ["dropped"] = await http.RequestServices.GetRequiredService<WsHub>().Drop(http.Request.Query["email"].FirstOrDefault()) }));
+        {
+            var dropped = await http.RequestServices.GetRequiredService<WsHub>().Drop(http.Request.Query["email"].FirstOrDefault());
+            return Http.Data(new JsonObject { ["dropped"] = dropped });
+        });
     }
 
     static async Task Accept(HttpContext http)

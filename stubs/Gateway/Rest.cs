@@ -57,10 +57,10 @@ static class Rest
             { OnCreate = Hooks.VaultSecrets, OnUpdate = Hooks.VaultSecrets, View = Hooks.VaultView, Actions = { ["move"] = Hooks.VaultMove, ["access"] = Hooks.VaultAccess } },
         new("space", "/docs/spaces", "space_id", Shape.Raw, c => new() { ["owner_gmail"] = c.Caller }, Mine: "owner_gmail"),
         new("blog", "/blog", "blog_post_id", Defaults: c => new()
-            { ["slug"] = "", ["excerpt"] = "", ["body"] = "", ["category"] = "", ["author_name"] = c.CallerName, ["read_time_minutes"] = 1, ["status"] = "DRAFT" })
+            { ["title"] = "", ["slug"] = "", ["excerpt"] = "", ["body"] = "", ["category"] = "", ["author_name"] = c.CallerName, ["read_time_minutes"] = 1, ["status"] = "DRAFT" })
             { OnCreate = Hooks.Publishable, OnUpdate = Hooks.Publishable },
         new("case_study", "/case-studies", "case_study_id", Defaults: _ => new()
-            { ["slug"] = "", ["summary"] = "", ["body"] = "", ["tags"] = new JsonArray(), ["status"] = "DRAFT" })
+            { ["title"] = "", ["slug"] = "", ["summary"] = "", ["body"] = "", ["tags"] = new JsonArray(), ["status"] = "DRAFT" })
             { OnCreate = Hooks.Publishable, OnUpdate = Hooks.Publishable },
         new("event", "/calendar/events", "event_id", Mine: "gmail", Defaults: _ => new()
             { ["description"] = "", ["all_day"] = false, ["color"] = "brand", ["reminders"] = new JsonArray() })
