@@ -1,22 +1,16 @@
 namespace TaldeLin.Contracts.Generated.CalendarEvent
 {
-    /// <summary>
-    /// A calendar event as the API returns it: <see cref="TaldeLin.Contracts.Generated.CalendarEventItem.CalendarEventItem"/>
-    /// without the table keys (PK, SK).
-    /// </summary>
-    public record CalendarEvent
+    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
+    public partial record CalendarEvent
     {
         [System.Text.Json.Serialization.JsonPropertyName("event_id")]
         public required string EventId { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("gmail")]
-        public string? Gmail { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("title")]
         public required string Title { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("description")]
-        public string? Description { get; init; }
+        public string Description { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("start_at")]
         public required string StartAt { get; init; }
@@ -32,12 +26,27 @@ namespace TaldeLin.Contracts.Generated.CalendarEvent
         public required CalendarEventCalendarEventColor Color { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("reminders")]
-        public System.Collections.Generic.ICollection<TaldeLin.Contracts.Generated.EventReminder.EventReminder>? Reminders { get; init; }
+        public required System.Collections.Generic.ICollection<TaldeLin.Contracts.Generated.EventReminder.EventReminder> Reminders { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("created_at")]
-        public string? CreatedAt { get; init; }
+        public required string CreatedAt { get; init; }
 
         [System.Text.Json.Serialization.JsonPropertyName("updated_at")]
-        public string? UpdatedAt { get; init; }
+        public required string UpdatedAt { get; init; }
+
+        [System.Text.Json.Serialization.JsonConstructor]
+        public CalendarEvent(bool allDay, CalendarEventCalendarEventColor color, string createdAt, string description, string endAt, string eventId, System.Collections.Generic.ICollection<TaldeLin.Contracts.Generated.EventReminder.EventReminder> reminders, string startAt, string title, string updatedAt)
+        {
+            EventId = eventId;
+            Title = title;
+            Description = description;
+            StartAt = startAt;
+            EndAt = endAt;
+            AllDay = allDay;
+            Color = color;
+            Reminders = reminders;
+            CreatedAt = createdAt;
+            UpdatedAt = updatedAt;
+        }
     }
 }

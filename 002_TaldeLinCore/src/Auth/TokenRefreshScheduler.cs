@@ -10,7 +10,7 @@ namespace TaldeLin.Core.Auth;
 public sealed class TokenRefreshScheduler : IDisposable
 {
     /// <summary>
-    /// Tokens are renewed this long before ExpiresAt; a token expiring at 12:00 is refreshed at
+    /// Tokens are renewed this long before ExpiresAtUtc; a token expiring at 12:00 is refreshed at
     /// 11:55.
     /// </summary>
     private static readonly TimeSpan RefreshMargin = TimeSpan.FromMinutes(5);
@@ -69,7 +69,7 @@ public sealed class TokenRefreshScheduler : IDisposable
     {
         // A token already inside the margin or past expiry gives a negative delay, clamped to zero
         // so the refresh runs at once.
-        var delay = tokens.ExpiresAt - RefreshMargin - DateTimeOffset.UtcNow;
+        var delay = tokens.ExpiresAtUtc - RefreshMargin - DateTimeOffset.UtcNow;
         if (delay < TimeSpan.Zero)
             delay = TimeSpan.Zero;
 
