@@ -155,11 +155,11 @@ namespace TaldeLin.Contracts.Generated.ProjectBookmarksResponse
     }
 
     /// <summary>
-    /// This updated_at is a JSON object with no declared members, unlike the string updated_at on
-    /// ProjectBookmarksItem. Everything it carries lands in AdditionalProperties.
+    /// This updated_at has no declared members. On the wire it is the same string as the updated_at
+    /// of ProjectBookmarksItem (or null); the wrapper converter keeps it in AdditionalProperties.
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public record ProjectBookmarksResponseUpdatedAt 
+    public record ProjectBookmarksResponseUpdatedAt : TaldeLin.Contracts.Json.IRawStringWrapper
     {
         private global::System.Collections.Generic.IDictionary<string, object>? _additionalProperties;
     

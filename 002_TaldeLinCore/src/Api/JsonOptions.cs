@@ -4,6 +4,7 @@ using TaldeLin.Contracts.Generated.Doc;
 using TaldeLin.Contracts.Generated.File;
 using TaldeLin.Contracts.Generated.Project;
 using TaldeLin.Contracts.Generated.Comment;
+using TaldeLin.Contracts.Generated.ProjectBookmarksResponse;
 using TaldeLin.Contracts.Json;
 
 namespace TaldeLin.Core.Api;
@@ -21,6 +22,6 @@ public static class JsonOptions
     public static readonly JsonSerializerOptions Default = new()
     {
         PropertyNameCaseInsensitive = false,
-        Converters = { new JsonStringEnumConverter(), new NullableWrapperStringConverter<DocParentId>(), new NullableWrapperStringConverter<FileParentId>(), new NullableWrapperStringConverter<ProjectClientLeadGmail>(), new NullableWrapperStringConverter<CommentParentCommentId>() },
+        Converters = { new JsonStringEnumConverter(), new NullableWrapperStringConverter<DocParentId>(), new NullableWrapperStringConverter<FileParentId>(), new NullableWrapperStringConverter<ProjectClientLeadGmail>(), new NullableWrapperStringConverter<CommentParentCommentId>(), new NullableWrapperStringConverter<ProjectBookmarksResponseUpdatedAt>() },
     };
 }

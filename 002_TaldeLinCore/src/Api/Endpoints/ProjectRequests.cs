@@ -69,7 +69,9 @@ public sealed record ProjectSetGeminiKeyRequest
 /// <summary>The next task key per board (wire board name, e.g. "dev", to key).</summary>
 public sealed record ProjectKeyPreviewResponse
 {
-    [JsonPropertyName("display_keys")] public required IReadOnlyDictionary<string, string> DisplayKeys { get; init; }
+    [JsonPropertyName("project_id")] public required string ProjectId { get; init; }
+    [JsonPropertyName("key_prefix")] public string? KeyPrefix { get; init; }
+    [JsonPropertyName("keys")] public required IReadOnlyDictionary<string, string> Keys { get; init; }
 }
 
 public sealed record ProjectLogoUploadUrlResponse : UploadUrlResponse;
