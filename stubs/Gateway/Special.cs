@@ -278,21 +278,31 @@ static class Special
         return (inv, null);
     }
 
-    /// <summary>Adds or updates a user in the Cognito stand-in's file, keeping every other key.</summary>
+    /// <summary>
+    /// Adds or updates a user in the Cognito stand-in's file, keeping every other key. Like the
+    /// Cognito stand-in, it holds the file open with FileShare.None for the whole read-modify-write.
+    /// </summary>
     static void AddUser(string path, string email, string password, string name)
     {
         lock (UsersFileGate)
         {
-            var root = File.Exists(path) && JsonNode.Parse(File.ReadAllText(path)) is JsonObject o ? o : new JsonObject();
+            FileStream stream;
+            for (var attempt = 0; ; attempt++)
+            {
+                try { stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None); break; }
+                catch (IOException) when (attempt < 400) { Thread.Sleep(25); }
+            }
+            using var file = stream;
+            var text = new StreamReader(file).ReadToEnd();
+            var root = text.Length > 0 && JsonNode.Parse(text) is JsonObject o ? o : new JsonObject();
             var users = root["users"] as JsonArray ?? (JsonArray)(root["users"] = new JsonArray());
             var user = users.OfType<JsonObject>().FirstOrDefault(u => Http.Eq(Http.Str(u, "email"), email));
             if (user is null) users.Add(user = new JsonObject { ["email"] = email });
             user["password"] = password;
             user["name"] = name;
             user["new_password_required"] = false;
-            var tmp = path + ".tmp";
-            File.WriteAllText(tmp, root.ToJsonString(new JsonSerializerOptions { WriteIndented = true }));
-            File.Move(tmp, path, overwrite: true);
+            file.SetLength(0);
+            file.Write(System.Text.Encoding.UTF8.GetBytes(root.ToJsonString(new JsonSerializerOptions { WriteIndented = true })));
         }
     }
 }
