@@ -14,13 +14,13 @@ public interface IWebSocketConnection : IDisposable
     /// A connection carries strings only, and message serialization is the caller's job.
     /// </summary>
     Task ConnectAsync(Uri uri, CancellationToken cancellationToken);
-    Task SendAsync(string message, CancellationToken cancellationToken);
+    Task SendAsync(string message, CancellationToken cancellationToken = default);
 
     // Reads one text frame and returns it. Close frames are surfaced as null so the caller can break gracefully.
-    Task<string?> ReceiveMessageAsync(CancellationToken cancellationToken);
+    Task<string?> ReceiveMessageAsync(CancellationToken cancellationToken = default);
     /// <summary>
     /// Closes the connection from this side; a close frame from the peer comes back as null from
     /// ReceiveMessageAsync instead.
     /// </summary>
-    Task CloseAsync(CancellationToken cancellationToken);
+    Task CloseAsync(CancellationToken cancellationToken = default);
 }
