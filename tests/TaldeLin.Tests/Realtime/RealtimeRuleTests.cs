@@ -1,0 +1,49 @@
+using System.Collections.Concurrent;
+using Microsoft.Extensions.DependencyInjection;
+using TaldeLin.Contracts.Generated.WsMessage;
+using TaldeLin.Core.Auth;
+using TaldeLin.Core.Realtime;
+
+namespace TaldeLin.Tests.Realtime;
+
+public class RealtimeRuleTests(GatewayFixture gateway) : IClassFixture<GatewayFixture>
+{
+    [Fact]
+    public async Task Without_a_WebSocket_url_connecting_only_warns()
+    {
+        using var user = await RealtimeUser.CreateAsync("", signIn: false);
+
+        await user.Client.ConnectAsync();
+
+        Assert.Contains("WebSocketApiUrl is not configured", user.Client.LastWarning);
+        Assert.Equal(WsStatus.Connecting, user.Client.Status);
+    }
+
+    [Fact]
+    public async Task Without_stored_tokens_the_client_keeps_retrying_instead_of_opening()
+    {
+        using var user = await RealtimeUser.CreateAsync(gateway.WsUrl, signIn: false);
+
+        await user.Client.ConnectAsync();
+
+        Assert.Equal(WsStatus.Reconnecting, user.Client.Status);
+        Assert.False(user.Client.SendFrame(RealtimeJobTests.Typing()));
+    }
+
+    [Fact]
+    public async Task A_token_refresh_while_open_reconnects_with_the_new_token_and_keeps_the_subscription()
+    {
+        using var user = await RealtimeUser.SignInAsync(gateway);
+        await using var publisher = await Publisher.ConnectAsync(gateway);
+        var tasks = new ConcurrentQueue<WsMessage>();
+        user.Client.OnTask(tasks.Enqueue);
+        using var subscription = user.Client.SubscribeProject("p1");
+        await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
+
+        await user.Services.GetRequiredService<TokenRefreshScheduler>().RefreshNowAsync();
+        await Wait.UntilAsync(() => user.Statuses.Count == 4);
+        await Wait.UntilAsync(() => !tasks.IsEmpty, () => publisher.SendAsync(RealtimeJobTests.TaskFrame("p1")));
+
+        Assert.Equal([WsStatus.Connecting, WsStatus.Open, WsStatus.Reconnecting, WsStatus.Open], user.Statuses);
+    }
+}
