@@ -73,7 +73,7 @@ public static class GatewayApp
     private static Task Authenticate(HttpContext http, RequestDelegate next)
     {
         var path = http.Request.Path.Value ?? "";
-        if (path.StartsWith("/_s3", StringComparison.Ordinal) || path is "/ws" or "/drop" || path is "/invites/validate" or "/invites/accept")
+        if (path.StartsWith("/_s3", StringComparison.Ordinal) || path is "/ws" || path is "/invites/validate" or "/invites/accept")
             return next(http);
         var header = http.Request.Headers.Authorization.ToString();
         var claims = header.StartsWith("Bearer ", StringComparison.Ordinal) ? Http.JwtPayload(header["Bearer ".Length..].Trim()) : null;

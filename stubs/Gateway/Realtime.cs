@@ -66,11 +66,6 @@ static class Realtime
     public static void Map(WebApplication app)
     {
         app.Map("/ws", Accept);
-        app.MapPost("/drop", async (HttpContext http) =>
-        {
-            var dropped = await http.RequestServices.GetRequiredService<WsHub>().Drop(http.Request.Query["email"].FirstOrDefault());
-            return Http.Data(new JsonObject { ["dropped"] = dropped });
-        });
     }
 
     static async Task Accept(HttpContext http)
