@@ -66,8 +66,6 @@ static class Realtime
     public static void Map(WebApplication app)
     {
         app.Map("/ws", Accept);
-        app.MapPost("/drop", async (HttpContext http) =>
-            Http.Data(new JsonObject { ["dropped"] = await http.RequestServices.GetRequiredService<WsHub>().Drop(http.Request.Query["email"].FirstOrDefault()) }));
     }
 
     static async Task Accept(HttpContext http)
