@@ -16,6 +16,9 @@ public static class EntitlementsServiceCollectionExtensions
         // Singleton, so the cache and its snapshot are shared by every consumer for the life of
         // the container.
         services.AddSingleton<IUserEntitlements, UserEntitlements>();
+        // Scoped, and resolved from a scope of its own on each refresh; its ApiClient comes from
+        // AddTaldeLinApi.
+        services.AddScoped<EntitlementsApi>();
 
         return services;
     }

@@ -1,4 +1,5 @@
 using System.Collections.Concurrent;
+using Microsoft.Extensions.DependencyInjection;
 using TaldeLin.Contracts.Generated.Entitlements;
 using TaldeLin.Contracts.Generated.ListEnabledEntitlements;
 using TaldeLin.Core.Api.Endpoints;
@@ -91,6 +92,29 @@ public sealed class UserEntitlements : IUserEntitlements
 
         // A feature missing from the set and one present as false both read as not granted.
         return snapshot.Enabled.TryGetValue(featureId, out var enabled) && enabled;
+    }
+
+    public async Task RefreshAsync(CancellationToken cancellationToken = default)
+    {
+        // The Gmail is taken before the fetch, so IsGranted only serves these grants to that user.
+        var gmail = _authStore.User?.Gmail;
+        using var scope = _serviceProvider.CreateScope();
+        var response = await scope.ServiceProvider.GetRequiredService<EntitlementsApi>()
+            .ListEnabled(cancellationToken)
+            .ConfigureAwait(false);
+
+        // A failed fetch throws before this point and stores nothing, so access stays closed.
+        var enabled = new Dictionary<string, bool>(StringComparer.Ordinal);
+        foreach (Entitlement entitlement in response.Items)
+        {
+            enabled[entitlement.FeatureId] = entitlement.Enabled;
+        }
+
+        var snapshot = new Snapshot(enabled, gmail, _now());
+        lock (_gate)
+        {
+            _snapshot = snapshot;
+        }
     }
 
     /// <summary>Drops the cached access — a post-action rebaseline after granting/revoking. No

@@ -1,4 +1,5 @@
 using TaldeLin.Contracts.Generated.SharingMode;
+using TaldeLin.Core.Api;
 using TaldeLin.Core.Api.Endpoints;
 using TaldeLin.Core.Api.Uploads;
 
@@ -101,7 +102,7 @@ public sealed class FileUploadQueue
                         Size = item.SizeBytes,
                         // No known type → null.
                         ContentType = contentType,
-                        SharingChoice = SharingMode.Inherit,
+                        SharingChoice = SharingMode.INHERIT,
                     },
                     cancellationToken)
                     .ConfigureAwait(false);

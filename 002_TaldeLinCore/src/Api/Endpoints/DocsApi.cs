@@ -32,9 +32,9 @@ public sealed class DocsApi
 	/// </summary>
 	private static string DocsBase(DocSpaceKind spaceKind, string spaceId) => spaceKind switch
 	{
-		DocSpaceKind.Project => $"/projects/{spaceId}/docs",
-		DocSpaceKind.CompanyWiki => "/docs/company-wiki",
-		DocSpaceKind.Space => $"/docs/spaces/{Uri.EscapeDataString(spaceId)}/docs",
+		DocSpaceKind.PROJECT => $"/projects/{spaceId}/docs",
+		DocSpaceKind.WIKI => "/docs/company-wiki",
+		DocSpaceKind.SPACE => $"/docs/spaces/{Uri.EscapeDataString(spaceId)}/docs",
 		_ => throw new ArgumentOutOfRangeException(nameof(spaceKind), spaceKind, "Unhandled DocSpaceKind — no default fall-through (T-25-DOCPATH)."),
 	};
 

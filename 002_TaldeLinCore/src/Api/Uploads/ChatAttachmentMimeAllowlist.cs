@@ -7,7 +7,7 @@ namespace TaldeLin.Core.Api.Uploads;
 /// <summary>
 /// Allowed chat attachment MIME types, keyed by the presign response's
 /// <see cref="AttachmentUploadUrlAttachmentUploadUrlKind"/>.
-/// <see cref="Contracts.Generated.AttachmentUploadUrl.AttachmentUploadUrlAttachmentUploadUrlKind.Other"/>
+/// <see cref="Contracts.Generated.AttachmentUploadUrl.AttachmentUploadUrlAttachmentUploadUrlKind.File"/>
 /// has no allowlist row — it accepts any MIME — so it is the single kind here
 /// that returns <see langword="true"/> unconditionally.
 /// </summary>
@@ -64,7 +64,7 @@ public static class ChatAttachmentMimeAllowlist
             AttachmentUploadUrlAttachmentUploadUrlKind.Image => ImageTypes.Contains(normalized),
             AttachmentUploadUrlAttachmentUploadUrlKind.Video => VideoTypes.Contains(normalized),
             AttachmentUploadUrlAttachmentUploadUrlKind.Audio => AudioTypes.Contains(normalized),
-            AttachmentUploadUrlAttachmentUploadUrlKind.Other => true,
+            AttachmentUploadUrlAttachmentUploadUrlKind.File => true,
             _ => false,
         };
     }
