@@ -175,9 +175,11 @@ static class Special
         app.MapGet("/entitlements", (HttpContext http) => Locked(http, c =>
         {
             var granted = c.S.Grants.TryGetValue(c.Caller, out var set) ? set.Order().ToList() : [];
-            var enabled = new JsonObject();
-            foreach (var f in granted) enabled[f] = true;
-            return Http.Data(new JsonObject { ["gmail"] = c.Caller, ["items"] = Http.Arr(granted.Select(f => (JsonNode)f)), ["enabled"] = enabled });
+            return Http.Data(new JsonObject
+            {
+                ["gmail"] = c.Caller,
+                ["items"] = Http.Arr(granted.Select(f => (JsonNode)new JsonObject { ["feature_id"] = f, ["enabled"] = true })),
+            });
         }));
 
         // Public invite routes (no bearer token).
