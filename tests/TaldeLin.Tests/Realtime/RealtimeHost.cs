@@ -10,18 +10,6 @@ using TaldeLin.Tests.Support;
 
 namespace TaldeLin.Tests.Realtime;
 
-/// <summary>The Gateway stand-in in-process on a free loopback port.</summary>
-public sealed class GatewayFixture : IAsyncLifetime
-{
-    public WebApplication App { get; } = GatewayApp.Build(["--urls", "http://127.0.0.1:0"]);
-
-    public string WsUrl => GatewayApp.WsUrl(App);
-
-    public Task InitializeAsync() => App.StartAsync();
-
-    public async Task DisposeAsync() => await App.DisposeAsync();
-}
-
 /// <summary>One signed-in user's container, composed as the host does, and what its WsClient hears.</summary>
 internal sealed class RealtimeUser : IDisposable
 {
@@ -41,7 +29,7 @@ internal sealed class RealtimeUser : IDisposable
 
     public IServiceProvider Services => _sp;
 
-    public static Task<RealtimeUser> SignInAsync(GatewayFixture gateway) => CreateAsync(gateway.WsUrl, signIn: true);
+    public static Task<RealtimeUser> SignInAsync(GatewayHost gateway) => CreateAsync(GatewayApp.WsUrl(gateway.Gateway), signIn: true);
 
     public static async Task<RealtimeUser> CreateAsync(string webSocketApiUrl, bool signIn)
     {
@@ -66,10 +54,10 @@ internal sealed class Publisher : IAsyncDisposable
 {
     private readonly ClientWebSocket _socket = new();
 
-    public static async Task<Publisher> ConnectAsync(GatewayFixture gateway)
+    public static async Task<Publisher> ConnectAsync(GatewayHost gateway)
     {
         var publisher = new Publisher();
-        await publisher._socket.ConnectAsync(new Uri(gateway.WsUrl + "?token=publisher"), CancellationToken.None);
+        await publisher._socket.ConnectAsync(new Uri(GatewayApp.WsUrl(gateway.Gateway) + "?token=publisher"), CancellationToken.None);
         return publisher;
     }
 

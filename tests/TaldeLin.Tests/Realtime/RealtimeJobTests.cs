@@ -6,10 +6,11 @@ using TaldeLin.Contracts.Generated.WsMessage;
 using TaldeLin.Contracts.Generated.WsTyping;
 using TaldeLin.Core.Realtime;
 using TaldeLin.Stubs.Gateway;
+using TaldeLin.Tests.Support;
 
 namespace TaldeLin.Tests.Realtime;
 
-public class RealtimeJobTests(GatewayFixture gateway) : IClassFixture<GatewayFixture>
+public class RealtimeJobTests(GatewayHost gateway) : IClassFixture<GatewayHost>
 {
     internal static string TaskFrame(string projectId) =>
         $$"""{"event":"TASK_MOVED","project_id":"{{projectId}}","payload":{"task_id":"t1"},"actor_gmail":"pm@taldelin.test","timestamp":"2026-01-01T00:00:00Z"}""";
@@ -120,7 +121,7 @@ public class RealtimeJobTests(GatewayFixture gateway) : IClassFixture<GatewayFix
         using var subscription = user.Client.SubscribeProject("p1");
         await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
 
-        Assert.Equal(1, await GatewayApp.DropWebSockets(gateway.App, user.Email));
+        Assert.Equal(1, await GatewayApp.DropWebSockets(gateway.Gateway, user.Email));
         await Wait.UntilAsync(() => user.Statuses.Count == 4);
         await Wait.UntilAsync(() => !tasks.IsEmpty, () => publisher.SendAsync(TaskFrame("p1")));
 

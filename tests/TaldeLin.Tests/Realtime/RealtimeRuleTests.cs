@@ -3,10 +3,12 @@ using Microsoft.Extensions.DependencyInjection;
 using TaldeLin.Contracts.Generated.WsMessage;
 using TaldeLin.Core.Auth;
 using TaldeLin.Core.Realtime;
+using TaldeLin.Stubs.Gateway;
+using TaldeLin.Tests.Support;
 
 namespace TaldeLin.Tests.Realtime;
 
-public class RealtimeRuleTests(GatewayFixture gateway) : IClassFixture<GatewayFixture>
+public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
 {
     [Fact]
     public async Task Without_a_WebSocket_url_connecting_only_warns()
@@ -22,7 +24,7 @@ public class RealtimeRuleTests(GatewayFixture gateway) : IClassFixture<GatewayFi
     [Fact]
     public async Task Without_stored_tokens_the_client_keeps_retrying_instead_of_opening()
     {
-        using var user = await RealtimeUser.CreateAsync(gateway.WsUrl, signIn: false);
+        using var user = await RealtimeUser.CreateAsync(GatewayApp.WsUrl(gateway.Gateway), signIn: false);
 
         await user.Client.ConnectAsync();
 
