@@ -24,36 +24,16 @@ public class AmazonCognitoIdentityProviderClient : IAmazonCognitoIdentityProvide
     public Task<InitiateAuthResponse> InitiateAuthAsync(InitiateAuthRequest request, CancellationToken cancellationToken = default) =>
         LocalUserPool.RunAsync(cancellationToken, root =>
         {
-            if (request.AuthFlow != AuthFlowType.REFRESH_TOKEN_AUTH)
-            {
-                throw new InvalidParameterException($"Auth flow {request.AuthFlow} is not supported.");
-            }
-            if (string.IsNullOrEmpty(request.ClientId))
-            {
-                throw new InvalidParameterException("Missing required parameter ClientId.");
-            }
-            if (request.AuthParameters?.GetValueOrDefault("REFRESH_TOKEN") is not { Length: > 0 } token)
-            {
-                throw new InvalidParameterException("Missing required parameter REFRESH_TOKEN.");
-            }
-            if (LocalUserPool.Section(root, "refresh_tokens")[token] is not JsonObject record ||
+            if (LocalUserPool.Section(root, "refresh_tokens")[request.AuthParameters!["REFRESH_TOKEN"]] is not JsonObject record ||
                 (bool?)record["revoked"] == true ||
                 (string?)record["client_id"] != request.ClientId)
             {
                 throw new NotAuthorizedException("Invalid Refresh Token");
             }
-            JsonObject user;
-            try
-            {
-                user = LocalUserPool.FindUser(root, (string)record["email"]!);
-            }
-            catch (UserNotFoundException)
-            {
-                throw new NotAuthorizedException("Invalid Refresh Token");
-            }
             return new InitiateAuthResponse
             {
-                AuthenticationResult = LocalUserPool.Issue(root, user, (string?)record["pool_id"] ?? string.Empty, request.ClientId, withRefreshToken: false),
+                AuthenticationResult = LocalUserPool.Issue(root, LocalUserPool.FindUser(root, (string)record["email"]!),
+                    (string)record["pool_id"]!, request.ClientId!, withRefreshToken: false),
             };
         });
 
@@ -61,16 +41,8 @@ public class AmazonCognitoIdentityProviderClient : IAmazonCognitoIdentityProvide
     public Task<RevokeTokenResponse> RevokeTokenAsync(RevokeTokenRequest request, CancellationToken cancellationToken = default) =>
         LocalUserPool.RunAsync(cancellationToken, root =>
         {
-            if (string.IsNullOrEmpty(request.Token) || string.IsNullOrEmpty(request.ClientId))
+            if (LocalUserPool.Section(root, "refresh_tokens")[request.Token!] is JsonObject record)
             {
-                throw new InvalidParameterException("Missing required parameter Token or ClientId.");
-            }
-            if (LocalUserPool.Section(root, "refresh_tokens")[request.Token] is JsonObject record)
-            {
-                if ((string?)record["client_id"] != request.ClientId)
-                {
-                    throw new UnauthorizedException("The token was not issued to this client.");
-                }
                 record["revoked"] = true;
             }
             return new RevokeTokenResponse();

@@ -120,7 +120,7 @@ public class CognitoUser
     {
         if (string.IsNullOrEmpty(_pool.PoolID) || string.IsNullOrEmpty(_pool.ClientID))
         {
-            throw new InvalidParameterException("The user pool id and client id must be set.");
+            throw new AmazonCognitoIdentityProviderException("The user pool id and client id must be set.");
         }
         return LocalUserPool.RunAsync(cancellationToken, call);
     }

@@ -37,10 +37,6 @@ public class NotAuthorizedException(string message) : AmazonCognitoIdentityProvi
 
 public class UserNotFoundException(string message) : AmazonCognitoIdentityProviderException(message);
 
-public class InvalidParameterException(string message) : AmazonCognitoIdentityProviderException(message);
-
-public class UnauthorizedException(string message) : AmazonCognitoIdentityProviderException(message);
-
 public class InvalidPasswordException(string message) : AmazonCognitoIdentityProviderException(message);
 
 public class CodeMismatchException(string message) : AmazonCognitoIdentityProviderException(message);

@@ -8,12 +8,6 @@ namespace TaldeLin.Core.Stores;
 /// </summary>
 public sealed class AuthStore
 {
-    private volatile AuthUser? _user;
-
     /// <summary>The signed-in user, or null when signed out.</summary>
-    public AuthUser? User
-    {
-        get => _user;
-        set => _user = value;
-    }
+    public AuthUser? User { get; set; }
 }

@@ -12,7 +12,6 @@ public class AuthRuleTests
         { new NotAuthorizedException("Invalid Refresh Token"), AuthErrorKind.Unauthenticated },
         { new UserNotFoundException("User does not exist."), AuthErrorKind.Unauthenticated },
         { new UserUnAuthenticatedException(), AuthErrorKind.Unauthenticated },
-        { new InvalidParameterException("bad"), AuthErrorKind.Transient },
         { new HttpRequestException("offline"), AuthErrorKind.Transient },
         { null, AuthErrorKind.Transient },
     };

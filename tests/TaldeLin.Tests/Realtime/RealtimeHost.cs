@@ -3,6 +3,7 @@ using System.Net.WebSockets;
 using System.Text;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
+using TaldeLin.Contracts.Generated.WsMessage;
 using TaldeLin.Core.Realtime;
 using TaldeLin.Stubs.Gateway;
 using TaldeLin.Tests.Auth;
@@ -26,10 +27,21 @@ internal sealed class RealtimeUser : IDisposable
     public string Email { get; }
     public WsClient Client { get; }
     public ConcurrentQueue<WsStatus> Statuses { get; } = new();
+    public ConcurrentQueue<WsMessage> Tasks { get; } = new();
 
     public IServiceProvider Services => _sp;
 
     public static Task<RealtimeUser> SignInAsync(GatewayHost gateway) => CreateAsync(GatewayApp.WsUrl(gateway.Gateway), signIn: true);
+
+    /// <summary>A signed-in user subscribed to project p1, once Open; its task frames collect in <see cref="Tasks"/>.</summary>
+    public static async Task<RealtimeUser> SubscribedAsync(GatewayHost gateway)
+    {
+        var user = await SignInAsync(gateway);
+        user.Client.OnTask(user.Tasks.Enqueue);
+        user.Client.SubscribeProject("p1");
+        await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
+        return user;
+    }
 
     public static async Task<RealtimeUser> CreateAsync(string webSocketApiUrl, bool signIn)
     {

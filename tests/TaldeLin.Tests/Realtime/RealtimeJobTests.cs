@@ -37,13 +37,10 @@ public class RealtimeJobTests(GatewayHost gateway) : IClassFixture<GatewayHost>
     [Fact]
     public async Task Subscribing_connects_and_only_that_projects_task_frames_reach_OnTask()
     {
-        using var user = await RealtimeUser.SignInAsync(gateway);
+        using var user = await RealtimeUser.SubscribedAsync(gateway);
         await using var publisher = await Publisher.ConnectAsync(gateway);
-        var tasks = new ConcurrentQueue<WsMessage>();
-        user.Client.OnTask(tasks.Enqueue);
+        var tasks = user.Tasks;
 
-        using var subscription = user.Client.SubscribeProject("p1");
-        await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
         await Wait.UntilAsync(() => !tasks.IsEmpty, async () =>
         {
             await publisher.SendAsync(TaskFrame("p2"));
@@ -114,16 +111,12 @@ public class RealtimeJobTests(GatewayHost gateway) : IClassFixture<GatewayHost>
     [Fact]
     public async Task A_dropped_socket_reconnects_and_replays_the_subscription()
     {
-        using var user = await RealtimeUser.SignInAsync(gateway);
+        using var user = await RealtimeUser.SubscribedAsync(gateway);
         await using var publisher = await Publisher.ConnectAsync(gateway);
-        var tasks = new ConcurrentQueue<WsMessage>();
-        user.Client.OnTask(tasks.Enqueue);
-        using var subscription = user.Client.SubscribeProject("p1");
-        await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
 
         Assert.Equal(1, await GatewayApp.DropWebSockets(gateway.Gateway, user.Email));
         await Wait.UntilAsync(() => user.Statuses.Count == 4);
-        await Wait.UntilAsync(() => !tasks.IsEmpty, () => publisher.SendAsync(TaskFrame("p1")));
+        await Wait.UntilAsync(() => !user.Tasks.IsEmpty, () => publisher.SendAsync(TaskFrame("p1")));
 
         Assert.Equal([WsStatus.Connecting, WsStatus.Open, WsStatus.Reconnecting, WsStatus.Open], user.Statuses);
     }

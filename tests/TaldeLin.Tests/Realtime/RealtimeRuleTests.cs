@@ -1,6 +1,4 @@
-using System.Collections.Concurrent;
 using Microsoft.Extensions.DependencyInjection;
-using TaldeLin.Contracts.Generated.WsMessage;
 using TaldeLin.Core.Auth;
 using TaldeLin.Core.Realtime;
 using TaldeLin.Stubs.Gateway;
@@ -35,16 +33,12 @@ public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
     [Fact]
     public async Task A_token_refresh_while_open_reconnects_with_the_new_token_and_keeps_the_subscription()
     {
-        using var user = await RealtimeUser.SignInAsync(gateway);
+        using var user = await RealtimeUser.SubscribedAsync(gateway);
         await using var publisher = await Publisher.ConnectAsync(gateway);
-        var tasks = new ConcurrentQueue<WsMessage>();
-        user.Client.OnTask(tasks.Enqueue);
-        using var subscription = user.Client.SubscribeProject("p1");
-        await Wait.UntilAsync(() => user.Client.Status == WsStatus.Open);
 
         await user.Services.GetRequiredService<TokenRefreshScheduler>().RefreshNowAsync();
         await Wait.UntilAsync(() => user.Statuses.Count == 4);
-        await Wait.UntilAsync(() => !tasks.IsEmpty, () => publisher.SendAsync(RealtimeJobTests.TaskFrame("p1")));
+        await Wait.UntilAsync(() => !user.Tasks.IsEmpty, () => publisher.SendAsync(RealtimeJobTests.TaskFrame("p1")));
 
         Assert.Equal([WsStatus.Connecting, WsStatus.Open, WsStatus.Reconnecting, WsStatus.Open], user.Statuses);
     }
