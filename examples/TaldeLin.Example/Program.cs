@@ -1,5 +1,6 @@
 // The start: composes TaldeLin.Core as its desktop host does, signs in, lists the caller's projects and
 // prints the realtime frames of one of them until stopped (Ctrl+C).
+using System.Collections.Concurrent;
 using Microsoft.Extensions.DependencyInjection;
 using TaldeLin.Core.Api;
 using TaldeLin.Core.Api.Auth;
@@ -43,8 +44,10 @@ if (signIn is not SignInResult.Succeeded succeeded)
 
 await provider.GetRequiredService<ITokenStore>().SaveAsync(succeeded.Tokens);
 provider.GetRequiredService<TokenRefreshScheduler>().Start();
-provider.GetRequiredService<AuthStore>().User = new AuthUser(args[0]);
-Console.WriteLine($"Signed in as {args[0]}");
+var session = await provider.GetRequiredService<IAuthSession>().LoadSessionAttributesAsync();
+var email = session is SessionResult.Authenticated authenticated ? authenticated.Claims["email"] : args[0];
+provider.GetRequiredService<AuthStore>().User = new AuthUser(email);
+Console.WriteLine($"Signed in as {email}");
 
 var projects = provider.GetRequiredService<ProjectApi>();
 var page = await projects.List();
@@ -77,7 +80,7 @@ return 0;
 /// <summary>The host's secure store, kept in memory here.</summary>
 sealed class MemoryStorage : ISecureStorage
 {
-    private readonly Dictionary<string, string> _values = new();
+    private readonly ConcurrentDictionary<string, string> _values = new();
 
     public Task<string?> GetAsync(string key) => Task.FromResult(_values.GetValueOrDefault(key));
 
@@ -87,7 +90,7 @@ sealed class MemoryStorage : ISecureStorage
         return Task.CompletedTask;
     }
 
-    public bool Remove(string key) => _values.Remove(key);
+    public bool Remove(string key) => _values.TryRemove(key, out _);
 
     public void RemoveAll() => _values.Clear();
 }
