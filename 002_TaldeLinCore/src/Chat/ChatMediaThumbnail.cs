@@ -1,7 +1,7 @@
 namespace TaldeLin.Core.Chat;
 
 /// <summary>A downscaled JPEG preview of an image or video attachment.</summary>
-public sealed record ChatMediaThumbnail(byte[] JpegBytes, int Width, int Height);
+public sealed record ChatMediaThumbnail(byte[] JpegBytes);
 
 /// <summary>Default thumbnailer with no decoder: every attachment goes without a preview.</summary>
 public sealed class NullChatMediaThumbnailer : IChatMediaThumbnailer

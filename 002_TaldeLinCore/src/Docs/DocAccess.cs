@@ -27,7 +27,7 @@ public static class DocAccess
     /// <summary>
     /// The <c>showCreateDoc</c>-equivalent gate for a space tree. Library spaces gate on
     /// <c>is_internal_staff</c>. Project spaces gate on <c>my_role</c> / <c>my_permissions</c>
-    /// (<c>doc.creator::create_page</c>, else an admin or member role).
+    /// (<c>doc.creator::create_page</c>, i.e. <c>DOC_CREATE</c>, else a LEAD or CONTRIBUTOR role).
     /// </summary>
     public static bool CanCreateDocsInSpace(
         DocSpaceKind spaceKind,
@@ -41,14 +41,14 @@ public static class DocAccess
             return isInternalStaff;
         }
 
-        // A missing role or an External role is refused before permissions are checked, so an
+        // A missing role or a VIEWER role is refused before permissions are checked, so an
         // explicit permission never lets them in.
         if (myRole is null || myRole == ProjectProjectMyRole.VIEWER)
         {
             return false;
         }
 
-        // A non-empty permission list decides the answer outright, even against an admin or member
+        // A non-empty permission list decides the answer outright, even against a LEAD or CONTRIBUTOR
         // role; the role fallback applies only to an empty or null list.
         if (myPermissions is { Count: > 0 })
         {

@@ -5,7 +5,7 @@ namespace TaldeLin.Core.Files;
 
 /// <summary>
 /// Client-side inheritance resolution for file sharing (TS <c>resolveEffectiveSharing</c> in file-access.ts).
-/// Walk up the parent chain until a non-open item is found; if everything up the chain is open, this is
+/// Walk up the parent chain until a non-open (non-INHERIT) item is found; if everything up the chain is open, this is
 /// the project-root default (everyone + editor). The set of items with access is <c>FileGrant[]</c>.
 /// </summary>
 public static class FileAccessResolution

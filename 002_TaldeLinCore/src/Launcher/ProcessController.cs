@@ -358,7 +358,7 @@ public sealed class ProcessController
             state.Status = status;
             startedAt = state.StartedAtMs;
         }
-        _eventSink?.OnStatus(serviceId, status, status == ServiceStatus.Running ? startedAt : null);
+        _eventSink?.OnStatus(serviceId, status, status is ServiceStatus.Stopped or ServiceStatus.Crashed ? null : startedAt);
     }
 
     private void Log(string serviceId, string stream, string text)

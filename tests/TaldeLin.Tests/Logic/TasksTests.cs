@@ -37,8 +37,8 @@ public class TasksTests
         Assert.Equal(("t1", "p1", "DONE", 150.0), (onCard.TaskId, onCard.ProjectId, onCard.Status, onCard.SortOrder));
 
         var onColumn = MyWorkBoardDnd.ComputeCrossProjectMove(tasks, columns, "t2", "DONE")!;
-        Assert.Equal(("DONE", 200 + Core.Filters.KanbanTaskSort.SortOrderStep), (onColumn.Status, onColumn.SortOrder));
-        Assert.Equal(10 - Core.Filters.KanbanTaskSort.SortOrderStep, MyWorkBoardDnd.ComputeCrossProjectMove(tasks, columns, "t2", "t1")!.SortOrder);
+        Assert.Equal(("DONE", 201.0), (onColumn.Status, onColumn.SortOrder));
+        Assert.Equal(9, MyWorkBoardDnd.ComputeCrossProjectMove(tasks, columns, "t2", "t1")!.SortOrder);
     }
 
     [Theory]

@@ -10,7 +10,7 @@ namespace TaldeLin.Core.Launcher.Git;
 /// </summary>
 public sealed class GitRuntime
 {
-    public static readonly TimeSpan DefaultTimeout = TimeSpan.FromMinutes(2);
+    private static readonly TimeSpan DefaultTimeout = TimeSpan.FromMinutes(2);
 
     private readonly string _gitExecutable;
 
