@@ -85,9 +85,7 @@ static class Chat
     {
         var kind = Http.Str(body, "kind");
         var others = Strings(body["member_gmails"]).Where(g => !Http.Eq(g, c.Caller)).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
-        if (kind is not ("DM" or "GROUP")) return Invalid("kind must be DM or GROUP");
         if (kind == "DM" && others.Count != 1) return Invalid("A DM has exactly one other member");
-        if (others.Count == 0) return Invalid("member_gmails is required");
         if (kind == "DM" && (Blocked(c, others[0]).Any(g => Http.Eq(g, c.Caller)) || Blocked(c, c.Caller).Any(g => Http.Eq(g, others[0]))))
             return Http.Error(403, "This user cannot be messaged", "blocked");
         var cid = kind == "DM" ? DmId(c.Caller, others[0]) : Http.NewId("conv");
@@ -135,12 +133,8 @@ static class Chat
         return item;
     }
 
-    static IResult Detail(Ctx c, JsonObject conv)
-    {
-        var detail = ListItem(c, conv);
-        detail["conversation"] = conv.DeepClone();
-        return Http.Data(detail);
-    }
+    static IResult Detail(Ctx c, JsonObject conv) =>
+        Http.Data(new JsonObject { ["conversation"] = conv.DeepClone(), ["members"] = Http.Arr(c.S.Col(Members(Id(conv)))) });
 
     static IResult Update(Ctx c, JsonObject conv, JsonObject body)
     {
@@ -203,14 +197,13 @@ static class Chat
 
     static IResult Send(Ctx c, JsonObject conv, JsonObject body)
     {
-        if (Http.Str(body, "client_id") is not { Length: > 0 } clientId) return Invalid("client_id is required");
-        if (Http.Str(body, "body") is not { } text) return Invalid("body is required");
+        var (clientId, text) = (Http.Str(body, "client_id"), Http.Str(body, "body") ?? "");
         var messages = c.S.Col(Messages(Id(conv)));
         if (messages.FirstOrDefault(m => Http.Str(m, "client_id") == clientId && Http.Eq(Http.Str(m, "sender_gmail"), c.Caller)) is { } same)
             return Http.Data(same);
         if (Http.Str(conv, "kind") == "DM" && c.S.Col(Members(Id(conv))).Any(m => Blocked(c, Http.Str(m, "gmail")!).Any(g => Http.Eq(g, c.Caller)) || Blocked(c, c.Caller).Any(g => Http.Eq(g, Http.Str(m, "gmail")))))
             return Http.Error(403, "This user cannot be messaged", "blocked");
-        var msg = NewMessage(c, conv, clientId, text, body["attachments"], body["mentions"]);
+        var msg = NewMessage(c, conv, clientId!, text, body["attachments"], body["mentions"]);
         if (body["reply_to"] is { } reply) msg["reply_to"] = reply.DeepClone();
         return Posted(c, conv, msg);
     }
@@ -234,11 +227,11 @@ static class Chat
         return Http.Data(msg, 201);
     }
 
-    /// <summary>POST {target}/messages/forward {conversation_id, message_id} of the source message.</summary>
+    /// <summary>POST {target}/messages/forward {source_conversation_id, source_message_id}.</summary>
     static IResult Forward(Ctx c, JsonObject target, JsonObject body)
     {
-        var sourceId = Http.Str(body, "conversation_id") ?? Http.Str(body, "source_conversation_id");
-        var mid = Http.Str(body, "message_id") ?? Http.Str(body, "source_message_id");
+        var sourceId = Http.Str(body, "source_conversation_id");
+        var mid = Http.Str(body, "source_message_id");
         var source = sourceId is null || Member(c, sourceId, c.Caller) is null ? null : Store.Find(c.S.Col(Messages(sourceId)), "message_id", mid ?? "");
         if (source is null || Http.Str(source, "kind") == "deleted") return Http.NotFound("message " + mid);
         var msg = NewMessage(c, target, Http.NewId("fwd"), Http.Str(source, "body") ?? "", source["attachments"], null);
@@ -260,8 +253,7 @@ static class Chat
     {
         if (!Http.Eq(Http.Str(msg, "sender_gmail"), c.Caller)) return Http.Error(403, "Only the sender edits a message", "forbidden");
         if (Http.Str(msg, "kind") == "deleted") return Http.Error(409, "The message was deleted", "conflict");
-        if (Http.Str(body, "body") is not { } text) return Invalid("body is required");
-        msg["body"] = text;
+        msg["body"] = Http.Str(body, "body");
         if (body["mentions"] is { } mentions) msg["mentions"] = mentions.DeepClone();
         msg["edited_at"] = c.Now;
         Push(c, conv, "message_edited", msg);
@@ -288,7 +280,7 @@ static class Chat
 
     static IResult React(Ctx c, JsonObject conv, JsonObject msg, JsonObject body)
     {
-        if (Http.Str(body, "emoji") is not { Length: > 0 } emoji) return Invalid("emoji is required");
+        var emoji = Http.Str(body, "emoji")!;
         var reactions = msg["reactions"] as JsonObject ?? (JsonObject)(msg["reactions"] = new JsonObject());
         var who = Strings(reactions[emoji]).Where(g => !Http.Eq(g, c.Caller)).ToList();
         if (Http.Str(body, "op") != "remove") who.Add(c.Caller);
@@ -315,7 +307,7 @@ static class Chat
 
     static IResult Block(Ctx c, JsonObject body)
     {
-        if (Http.Str(body, "gmail") is not { Length: > 0 } gmail) return Invalid("gmail is required");
+        var gmail = Http.Str(body, "gmail")!;
         var blocks = c.S.Col("/messages/blocked/" + c.Caller);
         blocks.RemoveAll(b => Http.Eq(Http.Str(b, "gmail"), gmail));
         var block = Http.Str(body, "op") != "unblock";

@@ -13,14 +13,10 @@ static class Docs
     static (string Id, string Kind) Space(Dictionary<string, string> vars) =>
         vars.TryGetValue("project_id", out var p) ? (p, "PROJECT") : vars.TryGetValue("space_id", out var s) ? (s, "SPACE") : ("company-wiki", "WIKI");
 
-    static IResult? CheckParent(Ctx c, string colPath, JsonNode? parent) =>
-        Http.Str(new JsonObject { ["p"] = parent?.DeepClone() }, "p") is { } id && Store.Find(c.S.Col(colPath), "doc_id", id) is null
-            ? Http.NotFound("parent doc " + id) : null;
-
     public static IResult? Created(Ctx c, JsonObject doc, JsonObject body)
     {
         (doc["space_id"], doc["space_kind"]) = Space(c.Vars);
-        return CheckParent(c, PathOf(c.Vars), doc["parent_id"]);
+        return null;
     }
 
     /// <summary>Before a PATCH merges: the old title/content becomes a version, each changed field a history row.</summary>
@@ -68,7 +64,6 @@ static class Docs
     {
         var (destPath, vars) = Destination(c, body);
         if (destPath is null) return Http.NotFound("Project " + Http.Str(body, "target_project_id"));
-        if (CheckParent(c, destPath, body["parent_id"]) is { } error) return error;
         doc["parent_id"] = body["parent_id"]?.DeepClone();
         doc["updated_at"] = c.Now;
         if (destPath != PathOf(c.Vars))
@@ -88,7 +83,6 @@ static class Docs
         var copy = (JsonObject)doc.DeepClone();
         if (body.ContainsKey("parent_id")) copy["parent_id"] = body["parent_id"]?.DeepClone();
         else if (destPath != PathOf(c.Vars)) copy["parent_id"] = null;
-        if (CheckParent(c, destPath, copy["parent_id"]) is { } error) return error;
         copy["doc_id"] = Http.NewId("doc");
         copy["title"] = Http.Str(doc, "title") + " (copy)";
         copy["versions"] = new JsonArray();
@@ -104,10 +98,8 @@ static class Docs
     /// <summary>POST link {parent_id?, target_project_id}: a LINK doc in the target project pointing here.</summary>
     public static IResult Link(Ctx c, List<JsonObject> col, JsonObject doc, JsonObject body)
     {
-        if (Http.Str(body, "target_project_id") is null) return Http.Error(400, "target_project_id is required", "validation_error");
         var (destPath, vars) = Destination(c, body);
         if (destPath is null) return Http.NotFound("Project " + Http.Str(body, "target_project_id"));
-        if (CheckParent(c, destPath, body["parent_id"]) is { } error) return error;
         var (spaceId, kind) = Space(c.Vars);
         var link = Rest.Get("doc").Defaults!(c);
         link["doc_id"] = Http.NewId("doc");
@@ -131,10 +123,9 @@ static class Docs
         return (PathOf(vars), vars);
     }
 
-    /// <summary>Before a comment PATCH merges: only its author edits, and the old body goes to edit_history.</summary>
+    /// <summary>Before a comment PATCH merges: the old body goes to edit_history.</summary>
     public static IResult? CommentEdited(Ctx c, JsonObject comment, JsonObject body)
     {
-        if (!Http.Eq(Http.Str(comment["author"], "gmail"), c.Caller)) return Http.Error(403, "Only the author edits a comment", "forbidden");
         if (Http.Str(body, "body") is { } text && text != Http.Str(comment, "body"))
             ((JsonArray)(comment["edit_history"] ??= new JsonArray())).Add(new JsonObject
                 { ["body"] = Http.Str(comment, "body"), ["edited_at"] = c.Now, ["edited_by"] = c.Caller });

@@ -22,11 +22,6 @@ public static class GatewayApp
         builder.Services.AddSingleton<WsHub>();
         var app = builder.Build();
         app.UseWebSockets(new WebSocketOptions { KeepAliveInterval = TimeSpan.FromSeconds(30), KeepAliveTimeout = TimeSpan.FromSeconds(90) });
-        app.Use(async (http, next) =>
-        {
-            try { await next(http); }
-            catch (BadHttpRequestException e) when (!http.Response.HasStarted) { await Http.Error(400, e.Message, "bad_request").ExecuteAsync(http); }
-        });
         app.Use(Authenticate);
         Special.Map(app);
         Chat.Map(app);
@@ -39,8 +34,7 @@ public static class GatewayApp
     public static string BaseUrl(WebApplication app)
     {
         var addresses = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>()!.Addresses;
-        var url = addresses.First(a => a.StartsWith("http://", StringComparison.Ordinal)).TrimEnd('/');
-        return url.Replace("://[::]", "://127.0.0.1").Replace("://0.0.0.0", "://127.0.0.1").Replace("://+", "://127.0.0.1");
+        return addresses.First(a => a.StartsWith("http://", StringComparison.Ordinal)).TrimEnd('/');
     }
 
     /// <summary>The WebSocket URL of <c>/ws</c> (no query), valid after StartAsync.</summary>
@@ -66,8 +60,8 @@ public static class GatewayApp
                 ? Http.Str(inv, "token") : null;
     }
 
-    /// <summary>Drops the open WebSockets (of one email, or all) without a close handshake.</summary>
-    public static Task<int> DropWebSockets(WebApplication app, string? email = null) =>
+    /// <summary>Drops the open WebSockets of one email without a close handshake.</summary>
+    public static Task<int> DropWebSockets(WebApplication app, string email) =>
         app.Services.GetRequiredService<WsHub>().Drop(email);
 
     private static Task Authenticate(HttpContext http, RequestDelegate next)
@@ -130,12 +124,9 @@ static class Http
 
     public static async Task<JsonObject> Body(HttpContext http)
     {
-        if (http.Request.ContentLength == 0) return new JsonObject();
         using var reader = new StreamReader(http.Request.Body, Encoding.UTF8);
         var text = await reader.ReadToEndAsync();
-        if (string.IsNullOrWhiteSpace(text)) return new JsonObject();
-        try { return JsonNode.Parse(text) as JsonObject ?? new JsonObject(); }
-        catch (JsonException) { throw new BadHttpRequestException("Body is not JSON"); }
+        return string.IsNullOrWhiteSpace(text) ? new JsonObject() : JsonNode.Parse(text) as JsonObject ?? new JsonObject();
     }
 
     /// <summary>Path segments from the raw target, each unescaped (so %2F and %40 stay inside one segment).</summary>

@@ -7,17 +7,10 @@ namespace TaldeLin.Stubs.Gateway;
 
 static class Hooks
 {
-    static readonly string[] ProjectRoles = ["LEAD", "CONTRIBUTOR", "VIEWER"];
-    static readonly string[] EmployeeRoles = ["SUPER_ADMIN", "ADMIN", "MEMBER", "CLIENT"];
-
     static IResult Invalid(string message) => Http.Error(400, message, "validation_error");
 
     public static IResult? ProjectCreated(Ctx c, JsonObject p, JsonObject body)
     {
-        var name = Http.Str(p, "name");
-        if (string.IsNullOrWhiteSpace(name)) return Invalid("name is required");
-        if (string.IsNullOrEmpty(Http.Str(p, "key_prefix")))
-            p["key_prefix"] = new string(name.Where(char.IsLetterOrDigit).Take(4).ToArray()).ToUpperInvariant() is { Length: > 0 } k ? k : "PRJ";
         AddMember(c, Http.Str(p, "project_id")!, c.Caller, "LEAD");
         return null;
     }
@@ -29,7 +22,7 @@ static class Hooks
         if (Store.Find(col, "gmail", gmail) is not null) return;
         var m = new JsonObject
         {
-            ["gmail"] = gmail, ["project_id"] = projectId, ["project_role"] = ProjectRoles.Contains(role) ? role : "CONTRIBUTOR",
+            ["gmail"] = gmail, ["project_id"] = projectId, ["project_role"] = role,
             ["invite_status"] = "APPROVED", ["joined_at"] = c.Now, ["custom_role_ids"] = new JsonArray(),
         };
         MemberCreated(c, m, m);
@@ -38,7 +31,6 @@ static class Hooks
 
     public static IResult? MemberCreated(Ctx c, JsonObject m, JsonObject body)
     {
-        if (!ProjectRoles.Contains(Http.Str(m, "project_role"))) return Invalid("project_role must be LEAD, CONTRIBUTOR or VIEWER");
         var gmail = Http.Str(m, "gmail")!;
         var projectId = Http.Str(m, "project_id")!;
         m["PK"] = "Project_" + projectId;
@@ -54,10 +46,6 @@ static class Hooks
             });
         return null;
     }
-
-    public static IResult? MemberUpdated(Ctx c, JsonObject m, JsonObject body) =>
-        body["project_role"] is not null && !ProjectRoles.Contains(Http.Str(body, "project_role"))
-            ? Invalid("project_role must be LEAD, CONTRIBUTOR or VIEWER") : null;
 
     public static IResult MemberDesignation(Ctx c, List<JsonObject> col, JsonObject m, JsonObject body)
     {
@@ -76,12 +64,6 @@ static class Hooks
         var rank = Store.Find(c.S.Col($"/projects/{Http.Str(d, "project_id")}/ranks"), "rank_id", rankId);
         if (rank is null) return Http.NotFound("rank " + rankId);
         d["rank_name"] = Http.Str(rank, "name");
-        return null;
-    }
-
-    public static IResult? RankCreated(Ctx c, JsonObject rank, JsonObject body)
-    {
-        if (body["sort_order"] is null) rank["sort_order"] = c.S.Col($"/projects/{Http.Str(rank, "project_id")}/ranks").Count;
         return null;
     }
 
@@ -106,7 +88,7 @@ static class Hooks
     {
         var id = Http.Str(item, "vault_item_id")!;
         if (!c.S.Secrets.TryGetValue(id, out var secrets)) c.S.Secrets[id] = secrets = new JsonObject();
-        foreach (var (field, key) in new[] { ("password", "password"), ("otp_secret", "otp"), ("totp_secret", "otp") })
+        foreach (var (field, key) in new[] { ("password", "password"), ("otp_secret", "otp") })
         {
             if (body.ContainsKey(field)) secrets[key] = body[field]?.DeepClone();
             body.Remove(field);
@@ -183,27 +165,12 @@ static class Hooks
     static string[] Split(this string s, Func<char, bool> sep) =>
         new string(s.Select(ch => sep(ch) ? ' ' : ch).ToArray()).Split(' ', StringSplitOptions.RemoveEmptyEntries);
 
-    public static IResult? EventCreated(Ctx c, JsonObject e, JsonObject body)
-    {
-        if (string.IsNullOrEmpty(Http.Str(e, "start_at")) || string.IsNullOrEmpty(Http.Str(e, "end_at"))) return Invalid("start_at and end_at are required");
-        e["PK"] = "Employee_" + Http.Str(e, "gmail");
-        e["SK"] = "Event_" + Http.Str(e, "event_id");
-        return null;
-    }
-
     /// <summary>GET /calendar/events?from=&amp;to=: events that overlap the range.</summary>
     public static bool InRange(Ctx c, JsonObject e)
     {
         static DateTimeOffset? At(string? s) => DateTimeOffset.TryParse(s, out var d) ? d : null;
         var (from, to) = (At(c.Query("from")), At(c.Query("to")));
         return (from is null || At(Http.Str(e, "end_at")) >= from) && (to is null || At(Http.Str(e, "start_at")) <= to);
-    }
-
-    public static IResult? EmployeeCreated(Ctx c, JsonObject e, JsonObject body)
-    {
-        if (!EmployeeRoles.Contains(Http.Str(e, "role"))) return Invalid("role must be SUPER_ADMIN, ADMIN, MEMBER or CLIENT");
-        if (string.IsNullOrEmpty(Http.Str(e, "name"))) e["name"] = Http.Str(e, "gmail")!.Split('@')[0];
-        return null;
     }
 
     /// <summary>The caller's own employee row (created on first read), behind /employees/me.</summary>
@@ -225,7 +192,6 @@ static class Hooks
 
     public static IResult? InviteCreated(Ctx c, JsonObject inv, JsonObject body)
     {
-        if (string.IsNullOrEmpty(Http.Str(inv, "invited_email"))) return Invalid("invited_email is required");
         var projectId = Http.Str(inv, "project_id");
         var project = projectId is null ? null : c.S.Project(projectId);
         if (project is null) return Http.NotFound("Project " + projectId);
@@ -268,15 +234,8 @@ static class Hooks
         item["actor_gmail"] = c.Caller;
         item["actor_name"] = c.CallerName;
         item["created_at"] = c.Now;
-        NotificationCreated(c, item, n);
         c.S.Col("/notifications").Add(item);
-    }
-
-    public static IResult? NotificationCreated(Ctx c, JsonObject n, JsonObject body)
-    {
-        var frame = new JsonObject { ["type"] = "notification", ["payload"] = n.DeepClone(), ["ts"] = Http.Ms() };
-        _ = c.Hub.SendToUser(Http.Str(n, "gmail")!, frame.ToJsonString());
-        return null;
+        _ = c.Hub.SendToUser(gmail, new JsonObject { ["type"] = "notification", ["payload"] = item.DeepClone(), ["ts"] = Http.Ms() }.ToJsonString());
     }
 
     public static IResult NotificationRead(Ctx c, List<JsonObject> col, JsonObject n, JsonObject body)
@@ -288,15 +247,9 @@ static class Hooks
 
     public static IResult? FileCreated(Ctx c, JsonObject f, JsonObject body)
     {
-        if (string.IsNullOrEmpty(Http.Str(f, "name"))) f["name"] = Http.Str(body, "filename");
-        if (string.IsNullOrEmpty(Http.Str(f, "name"))) return Invalid("name is required");
-        if (Http.Str(body, "sharing_choice") is { } sharing) f["sharing_mode"] = sharing.ToUpperInvariant();
-        if (Http.Str(body, "type") != "FOLDER")
-        {
-            if (Version(c, body) is not { } version) return Invalid("No uploaded object for key " + Http.Str(body, "key"));
-            f["current_version"] = version;
-            f["size"] = version["size"]?.DeepClone();
-        }
+        if (Version(c, body) is not { } version) return Invalid("No uploaded object for key " + Http.Str(body, "key"));
+        f["current_version"] = version;
+        f["size"] = version["size"]?.DeepClone();
         return null;
     }
 
@@ -317,7 +270,7 @@ static class Hooks
         if (key is null || !c.S.Objects.ContainsKey(key)) return null;
         return new JsonObject
         {
-            ["key"] = key, ["filename"] = Http.Str(body, "filename") ?? key.Split('/')[^1], ["size"] = body["size"]?.DeepClone(),
+            ["key"] = key, ["filename"] = Http.Str(body, "filename"), ["size"] = body["size"]?.DeepClone(),
             ["content_type"] = Http.Str(body, "content_type") ?? c.S.Objects[key].ContentType, ["uploaded_by"] = c.Caller, ["uploaded_at"] = c.Now,
         };
     }

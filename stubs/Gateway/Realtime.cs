@@ -44,9 +44,9 @@ sealed class WsHub
     public Task SendToUser(string email, string text) => Task.WhenAll(Where(c => Http.Eq(c.Email, email)).Select(c => Send(c, text)));
 
     /// <summary>Drops sockets without a close handshake (the peer sees the connection end).</summary>
-    public async Task<int> Drop(string? email)
+    public async Task<int> Drop(string email)
     {
-        var victims = Where(c => email is null || Http.Eq(c.Email, email));
+        var victims = Where(c => Http.Eq(c.Email, email));
         foreach (var c in victims)
         {
             try
@@ -70,11 +70,6 @@ static class Realtime
 
     static async Task Accept(HttpContext http)
     {
-        if (!http.WebSockets.IsWebSocketRequest)
-        {
-            await Http.Error(400, "WebSocket upgrade expected", "bad_request").ExecuteAsync(http);
-            return;
-        }
         var token = http.Request.Query["token"].ToString();
         if (token.Length == 0)
         {
@@ -120,11 +115,6 @@ static class Realtime
         JsonObject? frame;
         try { frame = JsonNode.Parse(text) as JsonObject; }
         catch (JsonException) { frame = null; }
-        if (frame is null)
-        {
-            await Error(hub, conn, "bad_frame");
-            return;
-        }
 
         var type = Http.Str(frame, "type");
         if (Http.Str(frame, "event") is not null && Http.Str(frame, "project_id") is { } projectId)
@@ -135,7 +125,7 @@ static class Realtime
         switch (type)
         {
             case "subscribe" or "unsubscribe":
-                var id = Http.Str(frame["payload"], "projectId") ?? Http.Str(frame, "projectId");
+                var id = Http.Str(frame!["payload"], "projectId");
                 if (id is null)
                 {
                     await Error(hub, conn, "missing_project_id");
@@ -145,11 +135,8 @@ static class Realtime
                     _ = type == "subscribe" ? conn.Projects.Add(id) : conn.Projects.Remove(id);
                 await Reply(hub, conn, new JsonObject { ["type"] = type + "d", ["payload"] = new JsonObject { ["projectId"] = id }, ["ts"] = Http.Ms() });
                 return;
-            case "ping":
-                await Reply(hub, conn, new JsonObject { ["type"] = "pong", ["payload"] = new JsonObject { ["nonce"] = frame["payload"]?["nonce"]?.DeepClone() }, ["ts"] = Http.Ms() });
-                return;
             case "typing" or "delivered":
-                var payload = frame["payload"] as JsonObject ?? new JsonObject();
+                var payload = frame!["payload"] as JsonObject ?? new JsonObject();
                 var relayed = (JsonObject)payload.DeepClone();
                 relayed["event"] = type;
                 relayed["from_gmail"] = conn.Email;

@@ -40,15 +40,14 @@ static class Rest
     public static readonly List<Route> Routes = new List<Route>
     {
         new("project", "/projects", "project_id", Defaults: c => new() { ["status"] = "ACTIVE", ["owner_gmail"] = c.Caller, ["description"] = "" })
-            { OnCreate = Hooks.ProjectCreated, Filter = (c, p) => Http.Eq(Http.Str(p, "owner_gmail"), c.Caller) || c.S.IsMember(Http.Str(p, "project_id")!, c.Caller) },
+            { OnCreate = Hooks.ProjectCreated, Filter = (c, p) => c.S.IsMember(Http.Str(p, "project_id")!, c.Caller) },
         new("member", "/projects/{project_id}/members", "gmail", IdFromBody: true, Defaults: c => new()
             { ["project_role"] = "CONTRIBUTOR", ["invite_status"] = "APPROVED", ["joined_at"] = c.Now, ["custom_role_ids"] = new JsonArray() })
-            { OnCreate = Hooks.MemberCreated, OnUpdate = Hooks.MemberUpdated, Actions = { ["designation"] = Hooks.MemberDesignation } },
+            { OnCreate = Hooks.MemberCreated, Actions = { ["designation"] = Hooks.MemberDesignation } },
         new("designation", "/projects/{project_id}/designations", "designation_id", Defaults: _ => new() { ["rank_id"] = "", ["rank_name"] = "" })
             { OnCreate = Hooks.DesignationRank, OnUpdate = Hooks.DesignationRank },
         new("link", "/projects/{project_id}/links", "link_id"),
-        new("rank", "/projects/{project_id}/ranks", "rank_id", Defaults: c => new() { ["sort_order"] = 0 })
-            { OnCreate = Hooks.RankCreated },
+        new("rank", "/projects/{project_id}/ranks", "rank_id", Defaults: c => new() { ["sort_order"] = 0 }),
         new("role", "/projects/{project_id}/roles", "role_id", Defaults: _ => new() { ["permissions"] = new JsonArray(), ["permission_grants"] = new JsonArray() })
             { Actions = { ["members"] = Hooks.RoleAssign } },
         new("version", "/projects/{project_id}/versions", "version_id", Defaults: _ => new() { ["description"] = "", ["release_date"] = "" }),
@@ -64,10 +63,9 @@ static class Rest
             { OnCreate = Hooks.Publishable, OnUpdate = Hooks.Publishable },
         new("event", "/calendar/events", "event_id", Mine: "gmail", Defaults: _ => new()
             { ["description"] = "", ["all_day"] = false, ["color"] = "brand", ["reminders"] = new JsonArray() })
-            { OnCreate = Hooks.EventCreated, Filter = Hooks.InRange },
+            { Filter = Hooks.InRange },
         new("employee", "/employees", "gmail", IdFromBody: true, Defaults: _ => new()
-            { ["name"] = "", ["role"] = "MEMBER", ["designation"] = "", ["password_reset_req"] = false })
-            { OnCreate = Hooks.EmployeeCreated },
+            { ["name"] = "", ["role"] = "MEMBER", ["designation"] = "", ["password_reset_req"] = false }),
         new("lead", "/leads", "lead_id", Defaults: _ => new()
             { ["name"] = "", ["email"] = "", ["company"] = "", ["project_type"] = "", ["message"] = "", ["status"] = "NEW" }),
         new("invite", "/invites", "invite_id", Defaults: c => new()
@@ -75,7 +73,7 @@ static class Rest
             { OnCreate = Hooks.InviteCreated, Actions = { ["revoke"] = Hooks.InviteRevoke, ["resend"] = Hooks.InviteResend } },
         new("notification", "/notifications", "notification_id", Mine: "gmail", Defaults: _ => new()
             { ["type"] = "CHAT_MESSAGE", ["section"] = "SYSTEM", ["category"] = "system", ["entity_kind"] = "system", ["entity_id"] = "", ["title"] = "", ["body"] = "", ["href"] = "", ["read"] = false })
-            { NewestFirst = true, OnCreate = Hooks.NotificationCreated, Actions = { ["read"] = Hooks.NotificationRead } },
+            { NewestFirst = true, Actions = { ["read"] = Hooks.NotificationRead } },
         new("device", "/notifications/devices", "token", Shape.Raw, c => new() { ["platform"] = "android", ["last_seen_at"] = c.Now }, IdFromBody: true, Mine: "gmail"),
         new("file", "/projects/{project_id}/files", "file_id", Defaults: c => new()
             { ["type"] = "FILE", ["parent_id"] = null, ["sharing_mode"] = "INHERIT", ["access_grants"] = new JsonArray(), ["owner_gmail"] = c.Caller, ["effective_level"] = "EDIT", ["versions"] = new JsonArray() })

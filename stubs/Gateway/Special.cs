@@ -8,13 +8,12 @@ namespace TaldeLin.Stubs.Gateway;
 
 static class Presign
 {
-    const long MaxBytes = 20 * 1024 * 1024;
     static readonly string[] MintSuffixes = ["upload-url", "avatar-url", "logo-url", "photo-upload-url", "replace-url"];
 
     public static bool Mints(string lastSegment) => MintSuffixes.Contains(lastSegment);
 
     /// <summary>
-    /// A key "scope/uuid/filename" under the caller's path. Project files get an S3 POST policy
+    /// A key "scope/uuid/filename" under the caller's path. Project files get an S3 POST form
     /// {url, fields, key}; everything else a presigned PUT {upload_url, key, url} (chat
     /// attachments of kind image/video also a thumb).
     /// </summary>
@@ -28,7 +27,7 @@ static class Presign
             return Http.Data(new JsonObject
             {
                 ["url"] = $"{c.Base}/_s3",
-                ["fields"] = new JsonObject { ["key"] = key, ["policy"] = Convert.ToBase64String(JsonSerializer.SerializeToUtf8Bytes(new { key, exp, max = MaxBytes })), ["x-amz-algorithm"] = "STANDIN" },
+                ["fields"] = new JsonObject { ["key"] = key },
                 ["key"] = key,
             });
         var result = new JsonObject { ["upload_url"] = PutUrl(c, key, exp), ["key"] = key, ["url"] = GetUrl(c, key) };
@@ -46,29 +45,26 @@ static class Presign
     public static string GetUrl(Ctx c, string key) => $"{c.Base}/_s3/{Escaped(key)}";
 
     /// <summary>GET …/download-url?key= → {url}.</summary>
-    public static IResult Download(Ctx c) =>
-        c.Query("key") is { Length: > 0 } key ? Http.Data(new JsonObject { ["key"] = key, ["url"] = GetUrl(c, key) }) : Http.Error(400, "key is required", "validation_error");
+    public static IResult Download(Ctx c) => Http.Data(new JsonObject { ["url"] = GetUrl(c, c.Query("key")!) });
 
     public static void Map(WebApplication app)
     {
         app.MapPut("/_s3/{**key}", async (HttpContext http) =>
         {
-            var key = Key(http);
             if (Expired(http)) return Http.Error(403, "Request has expired", "AccessDenied");
             using var buffer = new MemoryStream();
             await http.Request.Body.CopyToAsync(buffer);
-            return Put(http, key, buffer.ToArray(), http.Request.ContentType);
+            Put(http, Key(http), buffer.ToArray(), http.Request.ContentType);
+            return Results.Ok();
         });
         app.MapPost("/_s3", async (HttpContext http) =>
         {
-            if (!http.Request.HasFormContentType) return Http.Error(400, "multipart/form-data expected", "InvalidRequest");
             var form = await http.Request.ReadFormAsync();
-            var file = form.Files["file"];
-            if (form["key"].ToString() is not { Length: > 0 } key || file is null) return Http.Error(400, "Form needs a key field and a file part", "InvalidArgument");
+            var file = form.Files["file"]!;
             using var buffer = new MemoryStream();
             await file.CopyToAsync(buffer);
-            var put = Put(http, key, buffer.ToArray(), file.ContentType ?? form["Content-Type"].ToString());
-            return put is IStatusCodeHttpResult { StatusCode: 200 } ? Results.NoContent() : put;
+            Put(http, form["key"].ToString(), buffer.ToArray(), file.ContentType);
+            return Results.NoContent();
         }).DisableAntiforgery();
         app.MapGet("/_s3/{**key}", (HttpContext http) =>
         {
@@ -81,12 +77,10 @@ static class Presign
     static string Key(HttpContext http) => string.Join('/', Http.Segments(http).Skip(1));
     static bool Expired(HttpContext http) => long.TryParse(http.Request.Query["exp"], out var exp) && exp < DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
-    static IResult Put(HttpContext http, string key, byte[] bytes, string? contentType)
+    static void Put(HttpContext http, string key, byte[] bytes, string? contentType)
     {
-        if (bytes.LongLength > MaxBytes) return Http.Error(400, "Your proposed upload exceeds the maximum allowed size", "EntityTooLarge");
         var store = http.RequestServices.GetRequiredService<Store>();
         lock (store.Gate) store.Objects[key] = (bytes, string.IsNullOrEmpty(contentType) ? "application/octet-stream" : contentType);
-        return Results.Ok();
     }
 }
 
@@ -128,8 +122,6 @@ static class Special
         app.MapPatch("/employees/me", async (HttpContext http) =>
         {
             var body = await Http.Body(http);
-            body.Remove("gmail");
-            body.Remove("role");
             return Locked(http, c =>
             {
                 var me = Hooks.Me(c);
@@ -151,11 +143,7 @@ static class Special
             foreach (var board in boards) keys[board] = board == "dev" ? $"{prefix}-1" : $"{prefix}-{board.ToUpperInvariant()}-1";
             return Http.Data(new JsonObject { ["project_id"] = projectId, ["key_prefix"] = prefix, ["keys"] = keys });
         }));
-        app.MapPost("/projects/{projectId}/ai/gemini-key", async (HttpContext http, string projectId) =>
-        {
-            var apiKey = Http.Str(await Http.Body(http), "api_key");
-            return Locked(http, c => string.IsNullOrWhiteSpace(apiKey) ? Http.Error(400, "api_key is required", "validation_error") : AiKey(c, projectId, true));
-        });
+        app.MapPost("/projects/{projectId}/ai/gemini-key", (HttpContext http, string projectId) => Locked(http, c => AiKey(c, projectId, true)));
         app.MapDelete("/projects/{projectId}/ai/gemini-key", (HttpContext http, string projectId) => Locked(http, c => AiKey(c, projectId, false)));
 
         app.MapGet("/notifications/state", (HttpContext http) => Locked(http, c =>
@@ -195,15 +183,12 @@ static class Special
         app.MapPost("/invites/accept", async (HttpContext http) =>
         {
             var body = await Http.Body(http);
-            var path = http.RequestServices.GetRequiredService<IConfiguration>()["TALDELIN_COGNITO_USERS"]
-                ?? Environment.GetEnvironmentVariable("TALDELIN_COGNITO_USERS");
+            var path = http.RequestServices.GetRequiredService<IConfiguration>()["TALDELIN_COGNITO_USERS"]!;
             return Locked(http, c =>
             {
                 var (inv, error) = Pending(c, Http.Str(body, "token"));
                 if (error is not null) return error;
-                var (password, name) = (Http.Str(body, "password") ?? "", Http.Str(body, "name") ?? "");
-                if (password.Length < 8) return Http.Error(400, "Password must have at least 8 characters", "InvalidPasswordException");
-                if (string.IsNullOrEmpty(path)) return Http.Error(500, "TALDELIN_COGNITO_USERS is not set", "config_error");
+                var (password, name) = (Http.Str(body, "password")!, Http.Str(body, "name") ?? "");
                 var email = Http.Str(inv, "invited_email")!;
                 AddUser(path, email, password, name);
                 inv!["status"] = "ACCEPTED";

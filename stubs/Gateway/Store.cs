@@ -30,10 +30,6 @@ sealed class Store
         return list;
     }
 
-    /// <summary>Every collection whose path matches the predicate (for cross-collection reads).</summary>
-    public IEnumerable<(string Path, List<JsonObject> Items)> Cols(Func<string, bool> match) =>
-        _cols.Where(kv => match(kv.Key)).Select(kv => (kv.Key, kv.Value)).ToList();
-
     public static JsonObject? Find(List<JsonObject> col, string idField, string id) =>
         col.FirstOrDefault(i => Http.Eq(Http.Str(i, idField), id));
 
