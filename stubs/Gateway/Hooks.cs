@@ -15,6 +15,16 @@ static class Hooks
         return null;
     }
 
+    /// <summary>GET projects/{id}/key-preview[?board=]: the next task key per board.</summary>
+    public static IResult KeyPreview(Ctx c, JsonObject p)
+    {
+        var prefix = Http.Str(p, "key_prefix") ?? "PRJ";
+        var boards = c.Query("board") is { Length: > 0 } b ? [b] : new[] { "dev", "client", "marketing", "design", "ba" };
+        var keys = new JsonObject();
+        foreach (var board in boards) keys[board] = board == "dev" ? $"{prefix}-1" : $"{prefix}-{board.ToUpperInvariant()}-1";
+        return Http.Data(new JsonObject { ["project_id"] = Http.Str(p, "project_id"), ["key_prefix"] = prefix, ["keys"] = keys });
+    }
+
     /// <summary>Adds (or keeps) a member row, as project creation and invite acceptance do.</summary>
     public static void AddMember(Ctx c, string projectId, string gmail, string role)
     {

@@ -40,7 +40,7 @@ static class Rest
     public static readonly List<Route> Routes = new List<Route>
     {
         new("project", "/projects", "project_id", Defaults: c => new() { ["status"] = "ACTIVE", ["owner_gmail"] = c.Caller, ["description"] = "" })
-            { OnCreate = Hooks.ProjectCreated, Filter = (c, p) => c.S.IsMember(Http.Str(p, "project_id")!, c.Caller) },
+            { OnCreate = Hooks.ProjectCreated, Filter = (c, p) => c.S.IsMember(Http.Str(p, "project_id")!, c.Caller), Gets = { ["key-preview"] = Hooks.KeyPreview } },
         new("member", "/projects/{project_id}/members", "gmail", IdFromBody: true, Defaults: c => new()
             { ["project_role"] = "CONTRIBUTOR", ["invite_status"] = "APPROVED", ["joined_at"] = c.Now, ["custom_role_ids"] = new JsonArray() })
             { OnCreate = Hooks.MemberCreated, Actions = { ["designation"] = Hooks.MemberDesignation } },

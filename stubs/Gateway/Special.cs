@@ -134,15 +134,6 @@ static class Special
         app.MapGet("/engineers/assignments", (HttpContext http) => Locked(http, c =>
             Rest.Page(c, Memberships(c, m => Http.Str(m, "employee_role") is not ("CLIENT")), "gmail")));
 
-        app.MapGet("/projects/{projectId}/key-preview", (HttpContext http, string projectId) => Locked(http, c =>
-        {
-            if (c.S.Project(projectId) is not { } p) return Http.NotFound("Project " + projectId);
-            var prefix = Http.Str(p, "key_prefix") ?? "PRJ";
-            var boards = c.Query("board") is { Length: > 0 } b ? [b] : new[] { "dev", "client", "marketing", "design", "ba" };
-            var keys = new JsonObject();
-            foreach (var board in boards) keys[board] = board == "dev" ? $"{prefix}-1" : $"{prefix}-{board.ToUpperInvariant()}-1";
-            return Http.Data(new JsonObject { ["project_id"] = projectId, ["key_prefix"] = prefix, ["keys"] = keys });
-        }));
         app.MapPost("/projects/{projectId}/ai/gemini-key", (HttpContext http, string projectId) => Locked(http, c => AiKey(c, projectId, true)));
         app.MapDelete("/projects/{projectId}/ai/gemini-key", (HttpContext http, string projectId) => Locked(http, c => AiKey(c, projectId, false)));
 

@@ -1,38 +1,11 @@
 namespace TaldeLin.Contracts.Generated.Attachment
 {
     /// <summary>
-    /// An uploaded file referenced by its object key (same shape as Doc_attachments).
+    /// The Core's doc endpoint files import this namespace for <c>Attachment</c>, which has the shape of
+    /// Doc_attachments and is joined to <see cref="TaldeLin.Contracts.Generated.Doc.Docattachments"/> by an
+    /// alias there; this marker only makes the namespace exist for them.
     /// </summary>
-    [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-    public record Attachment
+    internal static class NamespaceMarker
     {
-        [System.Text.Json.Serialization.JsonConstructor]
-        public Attachment(string? contentType, string filename, string key, double? size, string uploadedAt, string uploadedBy)
-        {
-            Key = key;
-            Filename = filename;
-            Size = size;
-            ContentType = contentType;
-            UploadedBy = uploadedBy;
-            UploadedAt = uploadedAt;
-        }
-
-        [System.Text.Json.Serialization.JsonPropertyName("key")]
-        public required string Key { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("filename")]
-        public required string Filename { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("size")]
-        public double? Size { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("content_type")]
-        public string? ContentType { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("uploaded_by")]
-        public required string UploadedBy { get; init; }
-
-        [System.Text.Json.Serialization.JsonPropertyName("uploaded_at")]
-        public required string UploadedAt { get; init; }
     }
 }

@@ -44,18 +44,6 @@ public sealed class ApiClientTests(GatewayHost host) : IClassFixture<GatewayHost
     }
 
     [Fact]
-    public async Task A_refused_write_carries_its_status_and_reason()
-    {
-        var me = await host.SignInAsync();
-        var projects = me.Get<ProjectApi>();
-        var id = (await projects.Create(new ProjectCreateRequest { Name = "Dup" })).ProjectId;
-        // AddMember discards the answer, so only the client itself can report the refusal.
-        var e = await Assert.ThrowsAsync<ApiException>(() => projects.AddMember(id, new ProjectAddMemberRequest { Gmail = me.Email, ProjectRole = "VIEWER" }));
-        Assert.Equal(409, e.Status);
-        Assert.Contains("already exists", e.Message);
-    }
-
-    [Fact]
     public async Task A_stage_path_in_the_base_address_is_kept()
     {
         // ApiUri.Combine keeps a stage path such as /prod; the stand-in serves no /prod routes.

@@ -1,5 +1,5 @@
 using TaldeLin.Contracts.Generated.AccessGrant;
-using TaldeLin.Contracts.Generated.Attachment;
+using TaldeLin.Contracts.Generated.Doc;
 using TaldeLin.Contracts.Generated.DocSpaceKind;
 using TaldeLin.Core.Api;
 using TaldeLin.Core.Api.Endpoints;
@@ -60,7 +60,7 @@ public sealed class DocsTests(GatewayHost host) : IClassFixture<GatewayHost>
         Assert.Equal("body", await http.GetStringAsync((await docs.PageDownloadUrl(kind, sid, page.DocId, upload.Key)).Url));
 
         var file = await docs.CommentUploadUrl(kind, sid, page.DocId, "c.png", "image/png");
-        var attachment = new Attachment("image/png", "c.png", file.Key, 3, "2025-01-01T00:00:00Z", me.Email)
+        var attachment = new Docattachments("image/png", "c.png", file.Key, 3, "2025-01-01T00:00:00Z", me.Email)
             { Key = file.Key, Filename = "c.png", UploadedAt = "2025-01-01T00:00:00Z", UploadedBy = me.Email };
         var comment = await docs.AddComment(kind, sid, page.DocId, "first", [attachment]);
         await docs.UpdateComment(kind, sid, page.DocId, comment.CommentId, new DocUpdateCommentRequest { Body = "edited" });

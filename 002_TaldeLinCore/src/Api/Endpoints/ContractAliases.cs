@@ -15,3 +15,4 @@ global using ProfileAvatarUploadUrlRequest = TaldeLin.Contracts.Generated.GroupP
 global using ProjectLogoUploadUrlRequest = TaldeLin.Contracts.Generated.GroupPhotoUploadUrl.GroupPhotoUploadUrl;
 global using BlogUploadUrlRequest = TaldeLin.Contracts.Generated.GroupPhotoUploadUrl.GroupPhotoUploadUrl;
 global using CaseStudyUploadUrlRequest = TaldeLin.Contracts.Generated.GroupPhotoUploadUrl.GroupPhotoUploadUrl;
+global using Attachment = TaldeLin.Contracts.Generated.Doc.Docattachments;
