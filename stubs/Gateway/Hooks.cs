@@ -161,19 +161,15 @@ static class Hooks
         return code.ToString("D6");
     }
 
-    /// <summary>Blog posts and case studies: slug from the title, read time, published_at on publish.</summary>
+    /// <summary>Blog posts and case studies: slug from the title, published_at on publish.</summary>
     public static IResult? Publishable(Ctx c, JsonObject item, JsonObject body)
     {
-        if (Http.Str(body, "title") is { } title && (string.IsNullOrEmpty(Http.Str(item, "slug")) || body["slug"] is null))
-            item["slug"] = string.Join('-', title.ToLowerInvariant().Split(c2 => !char.IsLetterOrDigit(c2)));
-        if (item.ContainsKey("read_time_minutes") && Http.Str(body, "body") is { } text)
-            item["read_time_minutes"] = Math.Max(1, (int)Math.Ceiling(text.Split(' ', StringSplitOptions.RemoveEmptyEntries).Length / 200.0));
+        if (Http.Str(body, "title") is { } title)
+            item["slug"] = string.Join('-', new string(title.ToLowerInvariant().Select(ch => char.IsLetterOrDigit(ch) ? ch : ' ').ToArray())
+                .Split(' ', StringSplitOptions.RemoveEmptyEntries));
         if (Http.Str(body, "status") == "PUBLISHED" && item["published_at"] is null) item["published_at"] = c.Now;
         return null;
     }
-
-    static string[] Split(this string s, Func<char, bool> sep) =>
-        new string(s.Select(ch => sep(ch) ? ' ' : ch).ToArray()).Split(' ', StringSplitOptions.RemoveEmptyEntries);
 
     /// <summary>GET /calendar/events?from=&amp;to=: events that overlap the range.</summary>
     public static bool InRange(Ctx c, JsonObject e)
