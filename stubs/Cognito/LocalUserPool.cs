@@ -13,23 +13,28 @@ using Amazon.CognitoIdentityProvider.Model;
 
 namespace Amazon.CognitoIdentityProvider;
 
-internal static class LocalUserPool
+public static class LocalUserPool
 {
-    public const string PathVariable = "TALDELIN_COGNITO_USERS";
+    internal const string PathVariable = "TALDELIN_COGNITO_USERS";
     private const int TokenLifetimeSeconds = 3600;
     private static readonly JsonSerializerOptions Indented = new() { WriteIndented = true };
 
-    public static Task<T> RunAsync<T>(CancellationToken cancellationToken, Func<JsonObject, T> change)
+    internal static Task<T> RunAsync<T>(CancellationToken cancellationToken, Func<JsonObject, T> change)
     {
         cancellationToken.ThrowIfCancellationRequested();
-        return Task.FromResult(Update(change));
+        string path = Environment.GetEnvironmentVariable(PathVariable) is { Length: > 0 } set
+            ? set
+            : throw new AmazonCognitoIdentityProviderException($"{PathVariable} is not set: it names the users file of the Cognito stand-in.");
+        return Task.FromResult(Update(path, change));
     }
 
-    private static T Update<T>(Func<JsonObject, T> change)
+    /// <summary>
+    /// One read-modify-write of the users file at <paramref name="path"/>, made while the file is held
+    /// open with FileShare.None; also used by the Gateway stand-in and the tests.
+    /// </summary>
+    public static T Update<T>(string path, Func<JsonObject, T> change)
     {
-        string path = Environment.GetEnvironmentVariable(PathVariable) is { Length: > 0 } set
-            ? Path.GetFullPath(set)
-            : throw new AmazonCognitoIdentityProviderException($"{PathVariable} is not set: it names the users file of the Cognito stand-in.");
+        path = Path.GetFullPath(path);
         Directory.CreateDirectory(Path.GetDirectoryName(path)!);
         for (int attempt = 0; ; attempt++)
         {
@@ -61,12 +66,12 @@ internal static class LocalUserPool
         }
     }
 
-    public static JsonObject FindUser(JsonObject root, string email) =>
+    internal static JsonObject FindUser(JsonObject root, string email) =>
         Users(root).OfType<JsonObject>().FirstOrDefault(u =>
             string.Equals((string?)u["email"], email, StringComparison.OrdinalIgnoreCase))
         ?? throw new UserNotFoundException("User does not exist.");
 
-    public static JsonObject CheckPassword(JsonObject root, string email, string password)
+    internal static JsonObject CheckPassword(JsonObject root, string email, string password)
     {
         JsonObject user = FindUser(root, email);
         if ((string?)user["password"] != password)
@@ -76,7 +81,7 @@ internal static class LocalUserPool
         return user;
     }
 
-    public static void SetPassword(JsonObject user, string password)
+    internal static void SetPassword(JsonObject user, string password)
     {
         // The pool's password policy: at least 8 characters.
         if (password is not { Length: >= 8 })
@@ -86,16 +91,16 @@ internal static class LocalUserPool
         user["password"] = password;
     }
 
-    public static JsonObject Section(JsonObject root, string name) =>
+    internal static JsonObject Section(JsonObject root, string name) =>
         root[name] as JsonObject ?? (JsonObject)(root[name] = new JsonObject());
 
-    public static string NewSecret(int bytes) =>
+    internal static string NewSecret(int bytes) =>
         Convert.ToBase64String(RandomNumberGenerator.GetBytes(bytes)).TrimEnd('=').Replace('+', '-').Replace('/', '_');
 
-    public static long Now() => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+    internal static long Now() => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
     /// <summary>Mints an id token for the user, plus a new recorded refresh token when asked.</summary>
-    public static AuthenticationResultType Issue(JsonObject root, JsonObject user, string poolId, string clientId, bool withRefreshToken)
+    internal static AuthenticationResultType Issue(JsonObject root, JsonObject user, string poolId, string clientId, bool withRefreshToken)
     {
         string email = (string)user["email"]!;
         long now = Now();

@@ -1,8 +1,8 @@
 // Plain in-memory stand-in for the remote TaldeLin Gateway, not a rebuild of the backend. This
 // file: the routes the generic verbs cannot serve: the /_s3 object store and presign minting, the
 // public invite routes, entitlements, per-caller singletons and a few computed reads.
-using System.Text.Json;
 using System.Text.Json.Nodes;
+using Amazon.CognitoIdentityProvider;
 
 namespace TaldeLin.Stubs.Gateway;
 
@@ -86,7 +86,6 @@ static class Presign
 
 static class Special
 {
-    static readonly object UsersFileGate = new();
 
     /// <summary>Per-caller documents: path → default.</summary>
     static readonly Dictionary<string, Func<JsonObject>> Singletons = new()
@@ -256,31 +255,15 @@ static class Special
         return (inv, null);
     }
 
-    /// <summary>
-    /// Adds or updates a user in the Cognito stand-in's file, keeping every other key. Like the
-    /// Cognito stand-in, it holds the file open with FileShare.None for the whole read-modify-write.
-    /// </summary>
-    static void AddUser(string path, string email, string password, string name)
+    /// <summary>Adds or updates a user in the Cognito stand-in's users file, keeping every other key.</summary>
+    static void AddUser(string path, string email, string password, string name) => LocalUserPool.Update(path, root =>
     {
-        lock (UsersFileGate)
-        {
-            FileStream stream;
-            for (var attempt = 0; ; attempt++)
-            {
-                try { stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None); break; }
-                catch (IOException) when (attempt < 400) { Thread.Sleep(25); }
-            }
-            using var file = stream;
-            var text = new StreamReader(file).ReadToEnd();
-            var root = text.Length > 0 && JsonNode.Parse(text) is JsonObject o ? o : new JsonObject();
-            var users = root["users"] as JsonArray ?? (JsonArray)(root["users"] = new JsonArray());
-            var user = users.OfType<JsonObject>().FirstOrDefault(u => Http.Eq(Http.Str(u, "email"), email));
-            if (user is null) users.Add(user = new JsonObject { ["email"] = email });
-            user["password"] = password;
-            user["name"] = name;
-            user["new_password_required"] = false;
-            file.SetLength(0);
-            file.Write(System.Text.Encoding.UTF8.GetBytes(root.ToJsonString(new JsonSerializerOptions { WriteIndented = true })));
-        }
-    }
+        var users = root["users"] as JsonArray ?? (JsonArray)(root["users"] = new JsonArray());
+        var user = users.OfType<JsonObject>().FirstOrDefault(u => Http.Eq(Http.Str(u, "email"), email));
+        if (user is null) users.Add(user = new JsonObject { ["email"] = email });
+        user["password"] = password;
+        user["name"] = name;
+        user["new_password_required"] = false;
+        return user;
+    });
 }

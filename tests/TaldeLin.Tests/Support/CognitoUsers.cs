@@ -1,14 +1,13 @@
-using System.Text;
-using System.Text.Json;
 using System.Text.Json.Nodes;
+using Amazon.CognitoIdentityProvider;
 
 namespace TaldeLin.Tests.Support;
 
 /// <summary>
 /// The users file of the Cognito stand-in for this test process. On first use it points
 /// TALDELIN_COGNITO_USERS (once per process) at a fresh temp file, deleted when the process exits.
-/// Each user gets a unique email, and the file is only touched while held open with FileShare.None,
-/// as the stand-in does, so tests in parallel do not clash.
+/// Each user gets a unique email, and the file is only touched through the stand-in's own locked
+/// update, so tests in parallel do not clash.
 /// </summary>
 public static class CognitoUsers
 {
@@ -49,28 +48,5 @@ public static class CognitoUsers
     public static string? ResetCode(string email) =>
         Locked(root => (string?)root["reset_codes"]?[email.ToLowerInvariant()]?["code"]);
 
-    private static T Locked<T>(Func<JsonObject, T> use)
-    {
-        for (int attempt = 0; ; attempt++)
-        {
-            try
-            {
-                using var stream = new FileStream(FilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
-                string text = new StreamReader(stream, Encoding.UTF8).ReadToEnd();
-                JsonObject root = JsonNode.Parse(text)!.AsObject();
-                T result = use(root);
-                string updated = root.ToJsonString(new JsonSerializerOptions { WriteIndented = true });
-                if (updated != text)
-                {
-                    stream.SetLength(0);
-                    stream.Write(Encoding.UTF8.GetBytes(updated));
-                }
-                return result;
-            }
-            catch (IOException) when (attempt < 400)
-            {
-                Thread.Sleep(25);
-            }
-        }
-    }
+    private static T Locked<T>(Func<JsonObject, T> use) => LocalUserPool.Update(FilePath, use);
 }
