@@ -200,7 +200,7 @@ public static class CalendarGrid
         var dow = parsed.ToString("ddd", CultureInfo.InvariantCulture).ToUpperInvariant();
         // hh pads the hour and tt is lowercased separately, giving "FRI 3 JUL 08:31 pm" rather
         // than the due-date style.
-        var date = parsed.ToString("d MMM hh:mm", CultureInfo.InvariantCulture);
+        var date = parsed.ToString("d MMM hh:mm", CultureInfo.InvariantCulture).ToUpperInvariant();
         var ampm = parsed.ToString("tt", CultureInfo.InvariantCulture).ToLowerInvariant();
         return $"{dow} {date} {ampm}";
     }

@@ -1,3 +1,4 @@
+using System.Text.Json.Serialization;
 using TaldeLin.Contracts;
 using TaldeLin.Contracts.Generated.TaskBoard;
 
@@ -9,9 +10,14 @@ namespace TaldeLin.Core.Filters;
 /// </summary>
 public sealed record ProjectPermissionFields
 {
+    [JsonPropertyName("my_grants")]
     public IReadOnlyList<RolePermissionGrant>? MyGrants { get; init; }
+    [JsonPropertyName("my_board_view")]
     public IReadOnlyList<TaskBoard>? MyBoardView { get; init; }
+    [JsonPropertyName("my_board_edit")]
     public IReadOnlyList<TaskBoard>? MyBoardEdit { get; init; }
+    [JsonPropertyName("my_board_create")]
     public IReadOnlyList<TaskBoard>? MyBoardCreate { get; init; }
+    [JsonPropertyName("my_permissions")]
     public IReadOnlyList<TaldeLin.Contracts.Generated.Permission.Permission>? MyPermissions { get; init; }
 }

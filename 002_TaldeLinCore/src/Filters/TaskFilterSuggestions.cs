@@ -115,7 +115,7 @@ public static class TaskFilterSuggestions
                 // In this branch only an empty value after the operator yields a result; a
                 // completed value such as "status:done " returns null so field suggestions are
                 // shown again.
-                return (key, string.Empty, true);
+                return tokenText.Length == neqIdx + 2 ? (key, string.Empty, true) : null;
             }
 
             var negated = false;

@@ -12,10 +12,10 @@ public static class RichTextSanitize
         var token = raw.Split(',')[0];
         // With 1 to 4 digits and no sign, the value is at most 9999, which int.Parse cannot
         // overflow. A leading '-' or '+' returns null.
-        if (!Regex.IsMatch(token, @"^\d{1,4}$")) return null;
+        if (!Regex.IsMatch(token, @"^[0-9]{1,4}$")) return null;
 
         var parsed = int.Parse(token, System.Globalization.CultureInfo.InvariantCulture);
-        // In-range input is clamped rather than rejected. For example "9999" with min 1 and max
+        // Out-of-range input is clamped rather than rejected. For example "9999" with min 1 and max
         // 100 gives 100.
         return Math.Min(max, Math.Max(min, parsed));
     }
@@ -42,7 +42,7 @@ public static class RichTextSanitize
     /// </summary>
     public static readonly IReadOnlyList<string> UriSafeAttr =
     [
-        "type", "checked", "disabled", "target", "rel", "data-callout",
+        "type", "checked", "disabled", "target", "rel", "colspan", "rowspan", "data-callout",
         "data-type", "data-checked", "data-color", "data-align",
         "colwidth", "data-row-height",
     ];

@@ -34,6 +34,8 @@ public class PermissionsTests
         Assert.True(Permissions.CanPerformTaskAction(contributor, TaskBoard.Client, TaskAction.Change_status));
         Assert.False(Permissions.CanViewTaskBoard(contributor, TaskBoard.Dev));
         Assert.True(Permissions.CanViewTaskBoard(contributor, TaskBoard.Ba));
+        var lowerCase = Permissions.ResolveEffectiveGrants(ProjectRole.CONTRIBUTOR, NoRoles, new Dictionary<string, string> { ["task_edit"] = "DENY" });
+        Assert.False(Permissions.CanPerformTaskAction(lowerCase, TaskBoard.Client, TaskAction.Edit_content));
 
         // A lead ignores overrides and custom roles.
         var lead = Permissions.ResolveEffectiveGrants(ProjectRole.LEAD, [reviewer],

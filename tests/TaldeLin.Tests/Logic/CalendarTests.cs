@@ -52,6 +52,9 @@ public class CalendarTests
     }
 
     [Fact]
+    public void CreatedAtColumn() => Assert.Equal("FRI 3 JUL 08:31 pm", CalendarGrid.FormatCreatedAt("2026-07-03T20:31"));
+
+    [Fact]
     public void SchedulerFiresEachOccurrenceOnceInsideItsWindow()
     {
         var at = new DateTimeOffset(2025, 3, 4, 9, 0, 0, TimeSpan.Zero);

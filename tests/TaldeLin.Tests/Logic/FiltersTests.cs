@@ -1,7 +1,9 @@
+using System.Text.Json;
 using TaldeLin.Contracts;
 using TaldeLin.Contracts.Generated.PermissionModule;
 using TaldeLin.Contracts.Generated.TaskBoard;
 using TaldeLin.Contracts.Generated.TaskType;
+using TaldeLin.Core.Api;
 using TaldeLin.Core.Filters;
 using Permission = TaldeLin.Contracts.Generated.Permission.Permission;
 
@@ -72,6 +74,7 @@ public class FiltersTests
         Assert.Equal(["-status:", "-type:"], TaskFilterSuggestions.GetFilterSuggestions("-", 1, ctx).Select(s => s.InsertText));
         Assert.Equal("-priority:high", TaskFilterSuggestions.GetFilterSuggestions("priority!=hi", 12, Ctx).Single().InsertText);
         Assert.DoesNotContain(TaskFilterSuggestions.GetFilterSuggestions("assignee:", 9, ctx), s => s.Kind == FilterSuggestionKind.Value);
+        Assert.Equal(FilterSuggestionKind.Field, TaskFilterSuggestions.GetFilterSuggestions("status!=done ", 13, ctx).Select(s => s.Kind).Distinct().Single());
     }
 
     [Fact]
@@ -88,6 +91,10 @@ public class FiltersTests
         Assert.False(TaskPermissions.CanViewBoardForProject(new() { MyPermissions = [Permission.TASK_EDIT] }, TaskBoard.Ba));
         Assert.False(TaskPermissions.CanViewBoardForProject(new() { MyBoardView = [TaskBoard.Dev], MyPermissions = [Permission.MANAGE_BOARDS] }, TaskBoard.Ba));
         Assert.False(TaskPermissions.CanViewBoardForProject(null, TaskBoard.Dev));
+        var fromWire = JsonSerializer.Deserialize<ProjectPermissionFields>(
+            """{"project_id":"p1","name":"Apollo","my_grants":[{"module":"tasks","actions":["view"]}],"my_board_view":["dev"]}""", JsonOptions.Default);
+        Assert.True(TaskPermissions.CanViewBoardForProject(fromWire, TaskBoard.Dev));
+        Assert.False(TaskPermissions.CanViewBoardForProject(fromWire, TaskBoard.Design));
 
         Assert.True(TaskPermissions.CanViewDeprecatedTask(TaskType.BUG, null, null));
         Assert.True(TaskPermissions.CanViewDeprecatedTask(TaskType.DEPRECATE, "ann@x.com", "ann@x.com"));

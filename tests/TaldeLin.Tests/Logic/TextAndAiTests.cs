@@ -15,7 +15,12 @@ public class TextAndAiTests
     [InlineData("12345", null)]
     [InlineData(" 7", null)]
     [InlineData(null, null)]
+    [InlineData("١٢", null)]
     public void ParseStrictInt(string? raw, int? expected) => Assert.Equal(expected, RichTextSanitize.ParseStrictInt(raw, 1, 100));
+
+    [Fact]
+    public void UriSafeAttrIsAllowedAttrLessTheUriAttributes() =>
+        Assert.Equal(RichTextSanitize.AllowedAttr.Except(["href", "src", "alt", "title"]).Order(), RichTextSanitize.UriSafeAttr.Order());
 
     [Fact]
     public void AiRequestBuild()

@@ -103,7 +103,7 @@ public static class Permissions
                 continue;
             // Enum.TryParse is case-insensitive here and also accepts numeric strings. Keys that
             // parse as nothing are skipped, not treated as errors.
-            if (!Enum.TryParse<Permission>(key, out var legacy))
+            if (!Enum.TryParse<Permission>(key, ignoreCase: true, out var legacy))
                 continue;
             // A legacy denial strips every grant action it maps to. For example, "TASK_EDIT" =
             // "DENY" removes edit_content, change_assignee, change_version, change_fields,
