@@ -204,7 +204,12 @@ static class Chat
         if (Http.Str(conv, "kind") == "DM" && c.S.Col(Members(Id(conv))).Any(m => Blocked(c, Http.Str(m, "gmail")!).Any(g => Http.Eq(g, c.Caller)) || Blocked(c, c.Caller).Any(g => Http.Eq(g, Http.Str(m, "gmail")))))
             return Http.Error(403, "This user cannot be messaged", "blocked");
         var msg = NewMessage(c, conv, clientId!, text, body["attachments"], body["mentions"]);
-        if (body["reply_to"] is { } reply) msg["reply_to"] = reply.DeepClone();
+        if (body["reply_to"] is { } reply)
+        {
+            var rid = Http.Str(reply, "message_id");
+            if (Store.Find(messages, "message_id", rid ?? "") is not { } quoted) return Http.NotFound("message " + rid);
+            msg["reply_to"] = new JsonObject { ["message_id"] = rid, ["sender_gmail"] = Http.Str(quoted, "sender_gmail"), ["preview"] = Http.Str(quoted, "body") ?? "" };
+        }
         return Posted(c, conv, msg);
     }
 

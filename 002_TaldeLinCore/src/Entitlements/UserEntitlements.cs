@@ -96,8 +96,6 @@ public sealed class UserEntitlements : IUserEntitlements
 
     public async Task RefreshAsync(CancellationToken cancellationToken = default)
     {
-        // The Gmail is taken before the fetch, so IsGranted only serves these grants to that user.
-        var gmail = _authStore.User?.Gmail;
         using var scope = _serviceProvider.CreateScope();
         var response = await scope.ServiceProvider.GetRequiredService<EntitlementsApi>()
             .ListEnabled(cancellationToken)
@@ -110,7 +108,9 @@ public sealed class UserEntitlements : IUserEntitlements
             enabled[entitlement.FeatureId] = entitlement.Enabled;
         }
 
-        var snapshot = new Snapshot(enabled, gmail, _now());
+        // Labelled with the Gmail the Gateway answered for, so IsGranted only serves these grants
+        // to that user.
+        var snapshot = new Snapshot(enabled, response.Gmail, _now());
         lock (_gate)
         {
             _snapshot = snapshot;

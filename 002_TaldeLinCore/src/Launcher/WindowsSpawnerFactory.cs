@@ -47,17 +47,27 @@ public static class WindowsSpawnerFactory
                 psi.Environment[name] = value;
             }
 
-            var process = new Process { StartInfo = psi };
+            var process = new Process { StartInfo = psi, EnableRaisingEvents = true };
+            // Once the process itself exits, output it already wrote gets at most a second to
+            // arrive; a child that keeps the pipe open does not hold the exit back.
+            var drain = new CancellationTokenSource();
+            process.Exited += (_, _) => drain.CancelAfter(TimeSpan.FromSeconds(1));
             process.OutputDataReceived += (_, e) => { if (e.Data is not null) onStdout(e.Data + "\n"); };
             process.ErrorDataReceived += (_, e) => { if (e.Data is not null) onStderr(e.Data + "\n"); };
             process.Start();
             process.BeginOutputReadLine();
             process.BeginErrorReadLine();
             var pid = process.Id;
-            // Reported from another task once the output is drained, never from inside Spawn.
+            // Reported from another task, never from inside Spawn.
             _ = Task.Run(async () =>
             {
-                await process.WaitForExitAsync().ConfigureAwait(false);
+                try
+                {
+                    await process.WaitForExitAsync(drain.Token).ConfigureAwait(false);
+                }
+                catch (OperationCanceledException)
+                {
+                }
                 var exitCode = process.ExitCode;
                 process.Dispose();
                 onExit(exitCode, null);

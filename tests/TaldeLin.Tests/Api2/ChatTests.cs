@@ -74,6 +74,10 @@ public sealed class ChatTests(GatewayHost host) : IClassFixture<GatewayHost>
 
         await chat.DeleteMessage(cid, second.MessageId, DeleteMessageScope.Everyone);
         Assert.Equal(["hello world", ""], (await chat.Messages(cid)).Items.Select(m => m.Body));
+
+        await chat.SendMessage(cid, Text("me too") with { ReplyTo = new(first.MessageId) { MessageId = first.MessageId } });
+        var quoted = (await chat.Messages(cid)).Items.Last().ReplyTo!;
+        Assert.Equal((first.MessageId, me.Email, "hello world"), (quoted.MessageId, quoted.SenderGmail, quoted.Preview));
     }
 
     [Fact]

@@ -30,6 +30,8 @@ public sealed class EntitlementsTests(GatewayHost host) : IClassFixture<GatewayH
         Assert.False(theirs.IsGranted("docs"));
         me.Get<AuthStore>().User = new AuthUser(other.Email);
         Assert.False(entitlements.IsGranted("docs"));
+        await entitlements.RefreshAsync();
+        Assert.False(entitlements.IsGranted("docs"));
     }
 
     [Fact]

@@ -93,5 +93,7 @@ public class GitStatusTests
         Assert.Equal("invalid branch/ref name: bad..name", (await _git.CreateBranchAsync(repo.Dir, "bad..name")).Error);
         Assert.Equal("invalid branch/ref name: -f", (await _git.CheckoutAsync(repo.Dir, "-f")).Error);
         Assert.Contains("did not match", (await _git.CheckoutAsync(repo.Dir, "nope")).Error);
+        var missing = Path.Combine(repo.Dir, "missing");
+        Assert.Equal($"directory not found: {missing}", (await _git.CheckoutAsync(missing, "main")).Error);
     }
 }

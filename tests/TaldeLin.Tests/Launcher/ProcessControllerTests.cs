@@ -74,6 +74,16 @@ public sealed class ProcessControllerTests : IDisposable
         Assert.Equal("not running", (await controller.StopAsync("demo-tree")).Error);
     }
 
+    [Fact]
+    public async Task A_shell_that_exits_while_its_child_holds_the_output_leaves_running()
+    {
+        var controller = Controller(Service("demo-bg", "sh -c 'sleep 30 & echo started'"));
+        Assert.True(controller.Start("demo-bg").Ok);
+
+        Assert.True(await Proc.Until(() => controller.GetStatus("demo-bg") == ServiceStatus.Stopped, 5000));
+        Assert.True(controller.Start("demo-bg").Ok);
+    }
+
     [Theory]
     [InlineData("nope", "svc", "true", "unknown service")]
     [InlineData("demo-x", "../elsewhere", "true", "path outside root")]

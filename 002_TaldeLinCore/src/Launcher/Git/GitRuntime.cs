@@ -85,8 +85,10 @@ public sealed class GitRuntime
             return false;
         }
 
+        // Only a git run that exited non-zero marks the name bad; when git did not run, the caller
+        // goes on and fails with the reason its own run gives.
         var result = await RunAsync(repoPath, ["check-ref-format", "--branch", name], ct: ct).ConfigureAwait(false);
-        return result.Ok;
+        return result.ExitCode is null or 0;
     }
 
     public static string DescribeFailure(GitCommandResult result, string fallback)
