@@ -19,5 +19,7 @@ namespace TaldeLin.Contracts.Generated.ChatEvent
         ScheduledPoll,
         [System.Runtime.Serialization.EnumMember(Value = @"DraftReveal")]
         DraftReveal,
+        [System.Runtime.Serialization.EnumMember(Value = @"deleted")]
+        Deleted,
     }
 }
