@@ -15,5 +15,7 @@ namespace TaldeLin.Contracts.Generated.ChatEvent
         Video,
         [System.Runtime.Serialization.EnumMember(Value = @"file")]
         File,
+        [System.Runtime.Serialization.EnumMember(Value = @"audio")]
+        Audio,
     }
 }
