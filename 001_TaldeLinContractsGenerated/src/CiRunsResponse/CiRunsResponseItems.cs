@@ -6,7 +6,7 @@ namespace TaldeLin.Contracts.Generated.CiRunsResponse
     public record CiRunsResponseitems
     {
         [global::System.Text.Json.Serialization.JsonConstructor]
-        public CiRunsResponseitems(string actor, string branch, string commitMessage, string commitSha, CiRunsResponseConclusion conclusion, string createdAt, string @event, string htmlUrl, double runId, double runNumber, CiRunsResponseCiRunsResponseitemsStatus status, string updatedAt, string workflowName)
+        public CiRunsResponseitems(string actor, string branch, string commitMessage, string commitSha, global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion? conclusion, string createdAt, string @event, string htmlUrl, double runId, double runNumber, CiRunsResponseCiRunsResponseitemsStatus status, string updatedAt, string workflowName)
         {
             RunId = runId;
             RunNumber = runNumber;
@@ -51,8 +51,9 @@ namespace TaldeLin.Contracts.Generated.CiRunsResponse
         /// <summary>
         /// Conclusion of the run. Null when the run is not yet completed.
         /// </summary>
+        [global::System.Text.Json.Serialization.JsonConverter(typeof(global::System.Text.Json.Serialization.JsonStringEnumConverter<global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion>))]
         [global::System.Text.Json.Serialization.JsonPropertyName("conclusion")]
-        public required CiRunsResponseConclusion Conclusion { get; init; }
+        public required global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion? Conclusion { get; init; }
     
         /// <summary>
         /// Branch the run was triggered on.

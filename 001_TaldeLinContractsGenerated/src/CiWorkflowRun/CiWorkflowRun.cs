@@ -9,7 +9,7 @@ namespace TaldeLin.Contracts.Generated.CiWorkflowRun
     public record CiWorkflowRun
     {
         [global::System.Text.Json.Serialization.JsonConstructor]
-        public CiWorkflowRun(string actor, string branch, string commitMessage, string commitSha, CiWorkflowRunConclusion conclusion, string createdAt, string @event, string htmlUrl, double runId, double runNumber, CiWorkflowRunCiWorkflowRunStatus status, string updatedAt, string workflowName)
+        public CiWorkflowRun(string actor, string branch, string commitMessage, string commitSha, global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion? conclusion, string createdAt, string @event, string htmlUrl, double runId, double runNumber, CiWorkflowRunCiWorkflowRunStatus status, string updatedAt, string workflowName)
         {
             RunId = runId;
             RunNumber = runNumber;
@@ -54,8 +54,9 @@ namespace TaldeLin.Contracts.Generated.CiWorkflowRun
         /// <summary>
         /// Conclusion of the run. Null when the run is not yet completed.
         /// </summary>
+        [global::System.Text.Json.Serialization.JsonConverter(typeof(global::System.Text.Json.Serialization.JsonStringEnumConverter<global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion>))]
         [global::System.Text.Json.Serialization.JsonPropertyName("conclusion")]
-        public required CiWorkflowRunConclusion Conclusion { get; init; }
+        public required global::TaldeLin.Contracts.Generated.CiRunConclusion.CiRunConclusion? Conclusion { get; init; }
     
         /// <summary>
         /// Branch the run was triggered on.
