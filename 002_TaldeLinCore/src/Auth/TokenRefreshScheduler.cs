@@ -18,6 +18,7 @@ public sealed class TokenRefreshScheduler : IDisposable
     private readonly ITokenStore _tokenStore;
     private Timer? _timer;
     private readonly object _timerLock = new();
+    private bool _disposed;
 
     public TokenRefreshScheduler(ICognitoAuthClient authClient, ITokenStore tokenStore)
     {
@@ -77,6 +78,8 @@ public sealed class TokenRefreshScheduler : IDisposable
         {
             // Only one timer may be pending; each reschedule drops the previous one under the
             // lock, so a manual refresh and the timer cannot leave two timers running.
+            if (_disposed)
+                return;
             _timer?.Dispose();
             // One-shot timer; after each successful refresh, RefreshNowAsync schedules the next
             // run from the new expiry.
@@ -102,6 +105,7 @@ public sealed class TokenRefreshScheduler : IDisposable
     {
         lock (_timerLock)
         {
+            _disposed = true;
             _timer?.Dispose();
             _timer = null;
         }
