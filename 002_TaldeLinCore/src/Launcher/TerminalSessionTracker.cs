@@ -271,7 +271,8 @@ public sealed class TerminalSessionTracker
             {
                 // A PID-tracked entry with a port is never probed, so a live port cannot keep a
                 // dead shell's entry.
-                if (!IsSameProcess(session) && _sessions.TryRemove(session.ServiceId, out _))
+                if (!IsSameProcess(session)
+                    && _sessions.TryRemove(new KeyValuePair<string, TerminalSession>(session.ServiceId, session)))
                 {
                     changed = true;
                 }
@@ -302,13 +303,13 @@ public sealed class TerminalSessionTracker
 
             if (session.EverSeenLive)
             {
-                if (_sessions.TryRemove(session.ServiceId, out _))
+                if (_sessions.TryRemove(new KeyValuePair<string, TerminalSession>(session.ServiceId, session)))
                 {
                     changed = true;
                 }
             }
             else if (_nowMs() - session.LaunchedAtMs >= (long)StartupGrace.TotalMilliseconds
-                     && _sessions.TryRemove(session.ServiceId, out _))
+                     && _sessions.TryRemove(new KeyValuePair<string, TerminalSession>(session.ServiceId, session)))
             {
                 changed = true;
             }

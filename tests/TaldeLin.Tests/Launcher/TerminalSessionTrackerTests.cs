@@ -48,6 +48,26 @@ public sealed class TerminalSessionTrackerTests
         Assert.Equal(["shell"], tracker.All().Select(s => s.ServiceId));
     }
 
+    [Fact]
+    public async Task A_relaunch_while_the_old_terminal_is_probed_keeps_the_new_slot()
+    {
+        var relaunch = false;
+        TerminalSessionTracker tracker = null!;
+        tracker = new TerminalSessionTracker((_, _) =>
+        {
+            if (relaunch)
+                tracker.MarkOpened("web", "win", "Web", 1);
+            return Task.FromResult(!relaunch);
+        }, () => _now);
+        tracker.MarkOpened("web", "win", "Web", 1);
+        Assert.True(await tracker.PruneAsync());
+
+        relaunch = true;
+        await tracker.PruneAsync();
+
+        Assert.True(tracker.IsOpen("web"));
+    }
+
     [Theory]
     [InlineData(0, true)]
     [InlineData(60, false)]
