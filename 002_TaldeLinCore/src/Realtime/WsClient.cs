@@ -302,9 +302,15 @@ public sealed class WsClient : IDisposable
             bool wantOpen;
             lock (_stateLock) { wantOpen = _wantOpen; }
 
-            // A Disconnect during the refresh clears _wantOpen. ScheduleReconnect still runs, but
-            // the delayed retry rechecks _wantOpen and does nothing.
-            if (tokens is null || string.IsNullOrEmpty(tokens.IdToken) || !wantOpen)
+            // A Disconnect during the refresh clears _wantOpen; the attempt then ends without a
+            // retry, leaving the Idle status that Disconnect set.
+            if (!wantOpen)
+            {
+                ReleaseConnectGuard();
+                return;
+            }
+
+            if (tokens is null || string.IsNullOrEmpty(tokens.IdToken))
             {
                 ReleaseConnectGuard();
                 ScheduleReconnect();
@@ -346,6 +352,10 @@ public sealed class WsClient : IDisposable
             {
                 connection.Dispose();
                 ReleaseConnectGuard();
+                bool wantAgain;
+                lock (_stateLock) { wantAgain = _wantOpen; }
+                if (wantAgain)
+                    await ConnectAsync(cancellationToken).ConfigureAwait(false);
                 return;
             }
 

@@ -1,5 +1,7 @@
+using System.Net.WebSockets;
 using Microsoft.Extensions.DependencyInjection;
 using TaldeLin.Core.Auth;
+using TaldeLin.Core.Config;
 using TaldeLin.Core.Realtime;
 using TaldeLin.Stubs.Gateway;
 using TaldeLin.Tests.Support;
@@ -41,5 +43,61 @@ public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
         await Wait.UntilAsync(() => !user.Tasks.IsEmpty, () => publisher.SendAsync(RealtimeJobTests.TaskFrame("p1")));
 
         Assert.Equal([WsStatus.Connecting, WsStatus.Open, WsStatus.Reconnecting, WsStatus.Open], user.Statuses);
+    }
+
+    [Fact]
+    public async Task A_disconnect_during_the_token_refresh_leaves_the_client_idle()
+    {
+        using var user = await RealtimeUser.SignInAsync(gateway);
+        user.Services.GetRequiredService<TokenRefreshScheduler>().TokensRefreshed += _ => user.Client.Disconnect();
+
+        await user.Client.ConnectAsync();
+
+        Assert.Equal(WsStatus.Idle, user.Client.Status);
+    }
+
+    [Fact]
+    public async Task A_reconnect_asked_for_during_a_discarded_handshake_still_opens()
+    {
+        using var user = await RealtimeUser.SignInAsync(gateway);
+        WsClient client = null!;
+        var connections = 0;
+        client = new WsClient(
+            user.Services.GetRequiredService<AppConfig>(),
+            user.Services.GetRequiredService<TokenRefreshScheduler>(),
+            () => new HandshakeHook(++connections == 1 ? Reconnect : null));
+        void Reconnect()
+        {
+            client.Disconnect();
+            _ = client.ConnectAsync();
+        }
+
+        await client.ConnectAsync();
+
+        await Wait.UntilAsync(() => client.Status == WsStatus.Open);
+        Assert.Equal(2, connections);
+        client.Dispose();
+    }
+
+    /// <summary>The real connection; <paramref name="afterHandshake"/> runs once the handshake is done, before it returns.</summary>
+    private sealed class HandshakeHook(Action? afterHandshake) : IWebSocketConnection
+    {
+        private readonly SystemWebSocketConnection _inner = new();
+
+        public WebSocketState State => _inner.State;
+
+        public async Task ConnectAsync(Uri uri, CancellationToken cancellationToken)
+        {
+            await _inner.ConnectAsync(uri, cancellationToken);
+            afterHandshake?.Invoke();
+        }
+
+        public Task SendAsync(string message, CancellationToken cancellationToken = default) => _inner.SendAsync(message, cancellationToken);
+
+        public Task<string?> ReceiveMessageAsync(CancellationToken cancellationToken = default) => _inner.ReceiveMessageAsync(cancellationToken);
+
+        public Task CloseAsync(CancellationToken cancellationToken = default) => _inner.CloseAsync(cancellationToken);
+
+        public void Dispose() => _inner.Dispose();
     }
 }
