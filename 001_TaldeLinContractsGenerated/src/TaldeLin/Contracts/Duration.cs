@@ -56,10 +56,9 @@ public static partial class Duration
     public static string FormatDuration(int minutes)
     {
         if (minutes <= 0) return "";
-        var total = minutes;
         // 630 splits into 1 day with 150 left, then 2h 30m; parts that are zero are dropped.
-        var days = total / MinutesPerDay;
-        var remainder = total - days * MinutesPerDay;
+        var days = minutes / MinutesPerDay;
+        var remainder = minutes - days * MinutesPerDay;
         var hours = remainder / MinutesPerHour;
         var mins = remainder - hours * MinutesPerHour;
         var parts = new List<string>();

@@ -228,7 +228,7 @@ public static class Permissions
     /// A null or empty list yields BoardScope.Empty. A non-empty list is deduplicated and wrapped
     /// with BoardScope.Of.
     /// </summary>
-    private static BoardScope BoardsOrAll(IReadOnlyList<TaskBoard>? boards) =>
+    private static BoardScope BoardsOrEmpty(IReadOnlyList<TaskBoard>? boards) =>
         boards is { Count: > 0 } b ? BoardScope.Of(Dedupe(b)) : BoardScope.Empty;
 
     public static EffectiveGrants ResolveEffectiveGrants(
@@ -278,9 +278,9 @@ public static class Permissions
         return new EffectiveGrants
         {
             Grants = merged,
-            BoardView = BoardsOrAll(tasks?.BoardView),
-            BoardEdit = BoardsOrAll(tasks?.BoardEdit),
-            BoardCreate = BoardsOrAll(tasks?.BoardCreate),
+            BoardView = BoardsOrEmpty(tasks?.BoardView),
+            BoardEdit = BoardsOrEmpty(tasks?.BoardEdit),
+            BoardCreate = BoardsOrEmpty(tasks?.BoardCreate),
         };
     }
 
