@@ -1,4 +1,4 @@
-#pragma warning disable // Unused import
+#pragma warning disable // Disable all warnings
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -76,4 +76,4 @@ namespace TaldeLin.Contracts.Generated.CaseStudyItem
     }
 }
 
-#pragma warning restore // Unused import
+#pragma warning restore // Enable all warnings

@@ -1,4 +1,4 @@
-#pragma warning disable // Unused import
+#pragma warning disable // Disable all warnings
 using System.Diagnostics.CodeAnalysis;
 using System.Text.Json.Serialization;
 
@@ -61,4 +61,4 @@ namespace TaldeLin.Contracts.Generated.ChatAttachment
     }
 }
 
-#pragma warning restore // Unused import
+#pragma warning restore // Enable all warnings

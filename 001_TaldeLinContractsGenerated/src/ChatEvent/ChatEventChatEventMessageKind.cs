@@ -1,4 +1,4 @@
-#pragma warning disable // Unreachable code detected
+#pragma warning disable // Disable all warnings
 
 using System.Text.Json.Serialization;
 

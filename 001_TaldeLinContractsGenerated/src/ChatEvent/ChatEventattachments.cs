@@ -1,4 +1,4 @@
-#pragma warning disable // Unreachable code detected
+#pragma warning disable // Disable all warnings
 
 
 namespace TaldeLin.Contracts.Generated.ChatEvent

@@ -130,4 +130,4 @@ namespace TaldeLin.Contracts.Generated.Task
     }
 }
 
-#pragma warning restore // Disable all warnings
+#pragma warning restore // Enable all warnings

@@ -47,4 +47,4 @@ namespace TaldeLin.Contracts.Generated.Task
     }
 }
 
-#pragma warning restore // Disable all warnings
+#pragma warning restore // Enable all warnings
