@@ -175,15 +175,15 @@ public static class ChatDockGeometry
     /// viewport height.</summary>
     public static ChatPopupRect PopupRect(ChatViewport viewport, int headCount, double topGap)
     {
-        var inset = viewport.Width - 2 * PopupSideInset;
-        var width = Math.Min(PopupMaxWidth, Math.Max(0, inset));
+        var availableWidth = viewport.Width - 2 * PopupSideInset;
+        var width = Math.Min(PopupMaxWidth, Math.Max(0, availableWidth));
         // The height is capped at the space above the dock edge, so on short viewports it can fall
         // below PopupMinHeight.
-        var bottom = Math.Max(0, viewport.Height - DockEdgeOffset);
+        var availableHeight = Math.Max(0, viewport.Height - DockEdgeOffset);
         var height = Math.Max(
             PopupMinHeight,
             viewport.Height - DockEdgeOffset - topGap - OpenHeadRowHeight(headCount));
-        return new ChatPopupRect(0, 0, width, Math.Min(bottom, height));
+        return new ChatPopupRect(0, 0, width, Math.Min(availableHeight, height));
     }
 
     /// <summary>The rendered head ids: open then minimized ids taken in reverse

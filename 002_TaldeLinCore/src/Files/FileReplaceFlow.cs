@@ -37,13 +37,13 @@ public sealed class FileReplaceFlow
 
         // The form part falls back to a generic binary type, while the register request below
         // sends the caller's content type unchanged.
-        var part = contentType ?? "application/octet-stream";
+        var effectiveContentType = contentType ?? "application/octet-stream";
         // The stream is opened only after the presign succeeds and is disposed before registering,
         // so a failed presign never opens the content.
         using (var stream = openRead())
         {
             await _uploads
-                .PostFormAsync(presign.Url, presign.Fields, stream, filename, part, sizeBytes, cancellationToken)
+                .PostFormAsync(presign.Url, presign.Fields, stream, filename, effectiveContentType, sizeBytes, cancellationToken)
                 .ConfigureAwait(false);
         }
 

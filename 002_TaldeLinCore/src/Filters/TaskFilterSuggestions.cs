@@ -367,9 +367,9 @@ public static class TaskFilterSuggestions
         // Value suggestions get a trailing space so the next filter can be typed at once. Field
         // suggestions leave the cursor after ':' for value completion. For "st" with "status:" at
         // cursor 2, the result is ("status:", 7).
-        var field = suggestion.Kind == FilterSuggestionKind.Value ? " " : string.Empty;
-        var inserted = $"{before}{leadingSpace}{suggestion.InsertText}{field}{after}";
-        var newCursor = before.Length + leadingSpace.Length + suggestion.InsertText.Length + field.Length;
-        return (inserted, newCursor);
+        var trailingSpace = suggestion.Kind == FilterSuggestionKind.Value ? " " : string.Empty;
+        var newQuery = $"{before}{leadingSpace}{suggestion.InsertText}{trailingSpace}{after}";
+        var newCursor = before.Length + leadingSpace.Length + suggestion.InsertText.Length + trailingSpace.Length;
+        return (newQuery, newCursor);
     }
 }

@@ -51,8 +51,8 @@ public static class ChatAttachmentMimeAllowlist
     {
         // Split always returns at least one element, so index 0 is safe. A null or empty input
         // becomes "" and matches no set.
-        var semicolon = (contentType ?? string.Empty).Split(';');
-        return semicolon[0].Trim().ToLowerInvariant();
+        var parts = (contentType ?? string.Empty).Split(';');
+        return parts[0].Trim().ToLowerInvariant();
     }
 
     public static bool IsAllowed(AttachmentUploadUrlAttachmentUploadUrlKind kind, string? contentType)

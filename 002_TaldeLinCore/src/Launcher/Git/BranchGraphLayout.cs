@@ -100,10 +100,10 @@ public static class BranchGraphLayout
                 while (set.Add(at))
                 {
                     line.Add(at);
-                    var phash = commits[at].Parents;
+                    var parents = commits[at].Parents;
                     // Missing parents end the line, so a history cut short ends the spine at its
                     // oldest listed commit.
-                    if (phash.Count == 0 || !index.TryGetValue(phash[0], out int next)) break;
+                    if (parents.Count == 0 || !index.TryGetValue(parents[0], out int next)) break;
                     at = next;
                 }
             }
