@@ -322,7 +322,7 @@ static class Chat
 
     /// <summary>One EmployeeConv row per conversation of the caller.</summary>
     static IResult State(Ctx c) => Http.Data(Items(c.S.Col(Convs).Select(conv => (conv, me: Member(c, Id(conv), c.Caller))).Where(x => x.me is not null)
-        .Select(x => (JsonNode)new JsonObject
+        .Select(x => new JsonObject
         {
             ["conversation_id"] = Id(x.conv), ["unread_count"] = Unread(c, x.conv, x.me!),
             ["last_message_at"] = Http.Str(x.conv["last_message"], "at") ?? Http.Str(x.conv, "created_at"),
@@ -351,7 +351,7 @@ static class Chat
     }
 
     static IResult Presence(Ctx c) => Http.Data(Items((c.Query("gmails") ?? "").Split(',', StringSplitOptions.RemoveEmptyEntries)
-        .Select(g => (JsonNode)new JsonObject { ["gmail"] = g, ["online"] = c.Hub.IsOnline(g), ["last_active_at"] = c.Hub.LastSeen(g) })));
+        .Select(g => new JsonObject { ["gmail"] = g, ["online"] = c.Hub.IsOnline(g), ["last_active_at"] = c.Hub.LastSeen(g) })));
 
     /// <summary>Pushes a chat frame to every member's sockets.</summary>
     static void Push(Ctx c, JsonObject conv, string ev, JsonObject msg)

@@ -156,7 +156,7 @@ static class Special
             return Http.Data(new JsonObject
             {
                 ["gmail"] = c.Caller,
-                ["items"] = Http.Arr(granted.Select(f => (JsonNode)new JsonObject { ["feature_id"] = f, ["enabled"] = true })),
+                ["items"] = Http.Arr(granted.Select(f => new JsonObject { ["feature_id"] = f, ["enabled"] = true })),
             });
         }));
 

@@ -43,9 +43,9 @@ public sealed class ProcessController
         // lookup uses NullPortOwnerResolver.
         _spawner = spawner ?? WindowsSpawnerFactory.CreateDefault();
         _treeKiller = treeKiller
-                      ?? (OperatingSystem.IsWindows() ? (IProcessTreeKiller)new WindowsProcessTreeKiller() : new PosixProcessTreeKiller());
+                      ?? (OperatingSystem.IsWindows() ? new WindowsProcessTreeKiller() : new PosixProcessTreeKiller());
         _portOwnerResolver = portOwnerResolver
-                             ?? (OperatingSystem.IsWindows() ? (IPortOwnerResolver)new WindowsNetstatPortOwnerResolver() : new NullPortOwnerResolver());
+                             ?? (OperatingSystem.IsWindows() ? new WindowsNetstatPortOwnerResolver() : new NullPortOwnerResolver());
         _portProbe = portProbe ?? new PortProbe();
         _eventSink = eventSink;
     }

@@ -160,11 +160,10 @@ public sealed class RegistryStore
         }
         // Every entry is validated on read, so one bad entry in a hand-edited file makes the whole
         // overlay unreadable, and every method that reads it throws too.
-        var op = parsed.Projects
+        return parsed.Projects
             .Select(ToRegistryProject)
             .Select(ValidateUserProject)
             .ToList();
-        return op;
     }
 
     private void WriteUserProjects(IReadOnlyList<RegistryProject> projects)

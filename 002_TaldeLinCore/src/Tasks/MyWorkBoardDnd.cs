@@ -114,7 +114,7 @@ public static class MyWorkBoardDnd
 
         // Same status and unchanged sortOrder → nothing to persist.
         if (fromStatus == toStatus &&
-            (double?)active.SortOrder == (double)sortOrder)
+            active.SortOrder == sortOrder)
         {
             return null;
         }
@@ -125,7 +125,7 @@ public static class MyWorkBoardDnd
             TaskId = activeId,
             ProjectId = active.ProjectId,
             Status = toStatus,
-            SortOrder = (double)sortOrder,
+            SortOrder = sortOrder,
         };
     }
 

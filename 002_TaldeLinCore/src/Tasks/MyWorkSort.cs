@@ -96,8 +96,7 @@ public static class MyWorkSort
             }
 
             // Desc negates the key comparison, so unknown ranks (-1) move from first to last.
-            var cmp = direction == MyWorkSortDirection.Asc ? keyCmp : -keyCmp;
-            return cmp;
+            return direction == MyWorkSortDirection.Asc ? keyCmp : -keyCmp;
         });
 
         return list;

@@ -28,7 +28,7 @@ public sealed class PresignedUploads
     {
         // The limit is inclusive: exactly 20971520 bytes (20 × 1024 × 1024) passes. The check uses
         // the caller's declared size, not the stream length.
-        if (sizeBytes > 20971520L)
+        if (sizeBytes > UploadLimits.MaxAttachmentBytes)
         {
             throw new AttachmentTooLargeException(sizeBytes);
         }
@@ -40,7 +40,7 @@ public sealed class PresignedUploads
     public static void EnsureAttachmentCountAllowed(int count)
     {
         // Exactly 10 passes. Zero and negative counts are not rejected here.
-        if (count > 10)
+        if (count > UploadLimits.MaxChatAttachmentsPerMessage)
         {
             throw new TooManyAttachmentsException(count);
         }
