@@ -5,7 +5,7 @@ namespace TaldeLin.Core.Notifications;
 
 /// <summary>
 /// The one role that resolves notification preferences: a direct port of repomap
-/// lib/notification-prefs.ts and its spec (WEB-735 token-discipline).
+/// lib/notification-prefs.ts and its spec.
 /// <para><c>UserMailboxMaster</c> is deliberately absent — it is transport-gate-
 /// unreachable: the generated resolution errors for user-mailbox, and
 /// <c>web/src/lib/notifications-prefs.ts</c> resolves inApp/email for it only.</para>

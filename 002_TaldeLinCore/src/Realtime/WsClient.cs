@@ -23,9 +23,9 @@ namespace TaldeLin.Core.Realtime;
 /// Membership-gated server-side (repomap D13): connecting authenticates the
 /// user but grants task fanout only through <see cref="SubscribeProject"/> and
 /// notification fanout only while the registration is live. Task streams count
-/// under feature key <c>"websocket"</c> (WEB-735); notification fanout does not count.
+/// under feature key <c>"websocket"</c>; notification fanout does not count.
 ///
-/// Faithful port of <c>clients/ws-client.js</c>. CONTRACT shape (WEB-311): no
+/// Faithful port of <c>clients/ws-client.js</c>. CONTRACT shape: no
 /// ack/nack frames, no client heartbeat, no polling — the server pings over
 /// the wire in 30s rounds and treats 3 missed pongs (90s) as a dead connection
 /// (WS-proto-findings.md §1.2). Outbound frames are typing and delivered only.
@@ -152,8 +152,8 @@ public sealed class WsClient : IDisposable
     /// <summary>
     /// Registers a handler for inbound task events — this connection's
     /// subscribed projects' <c>Task/*.pending</c> /<c>Task/*.closed</c> JSON
-    /// Schema v1 pushes (WEB-782 multiplex; sources below project/flow scope
-    /// never reach a connection — WEB-784/821). Each pushed envelope
+    /// Schema v1 pushes (multiplexed; sources below project/flow scope
+    /// never reach a connection). Each pushed envelope
     /// (<c>{ event, payload }</c>) is decoded to <see cref="WsMessage"/> — the
     /// typed form of the repomap D13 §2 contract, generated from
     /// <c>contracts/ws/task-event.json</c>. Returns a function that removes this
@@ -168,8 +168,7 @@ public sealed class WsClient : IDisposable
     /// <summary>
     /// Registers a handler for inbound <c>{ type: "notification", payload }</c>
     /// frames, decoding to the generated <see cref="Notification"/> contract
-    /// type — the WEB-784 N3 user-level mailbox delivery (repomap D13 §2 v1.4;
-    /// pin the updated submodule, branch <c>web-784/web-n3-notification-contract</c>).
+    /// type — the user-level mailbox delivery (repomap D13 §2 v1.4).
     /// These arrive only after an HTTP registration that the server stamped
     /// within the last 90s and while that registration is live. Dedup is by
     /// <c>notificationId</c> ULID at the feed boundary — the live push and the
@@ -190,9 +189,9 @@ public sealed class WsClient : IDisposable
 
     /// <summary>
     /// Frames the server does not accept — receive-only control channel since
-    /// WEB-792 (chat in/out retired), renewal with no notification chain (WEB-784),
+    /// chat in/out was retired, renewal with no notification chain,
     /// or a bad frame — the API sends <c>{ type: "error", code }</c>
-    /// (WEB-789: listing the accepted inbound types; no notification). No seq,
+    /// (listing the accepted inbound types; no notification). No seq,
     /// the triggering frame is not echoed. A client code fix is the
     /// remediation, not a retry.
     /// </summary>
@@ -215,26 +214,25 @@ public sealed class WsClient : IDisposable
 
     /// <summary>
     /// Subscribe this connection to a project's task fanout — the
-    /// repomap-authoritative WEB-783 <c>{ type: "subscribe", projectId }</c>
-    /// frame (WEB-784: projectId only; the user and the single entitlement check
-    /// are resolved server-side — pin the updated repomap submodule, branch
-    /// <c>web-784/web-n3-notification-contract</c>). Requires the caller to be
+    /// repomap-authoritative <c>{ type: "subscribe", projectId }</c>
+    /// frame (projectId only; the user and the single entitlement check
+    /// are resolved server-side). Requires the caller to be
     /// an active member of the project (D13 §7.1: the gate runs at subscribe
     /// time, so a connection with no subscriptions delivers zero task frames —
     /// expected, not a bug) and the entitlement to hold. The subscription
     /// survives a reconnect: the client (re)sends every active subscription
     /// whenever a connection is (re-)established. Ref-counted — the projects
     /// page (~1/s liveness poll) and the project tasks page (subscribe on load)
-    /// observe the same project at once (WEB-782 "Subscription lifecycle");
+    /// observe the same project at once;
     /// the <c>"subscribe"</c> frame is sent on the 0→1 transition only.
     /// Disposing the returned handle DECREMENTS the count — the last holder
     /// sends <c>{ type: "unsubscribe", projectId }</c>; it never disconnects
-    /// (notification fanout survives a tasks view — WEB-782 a3de548).
+    /// (notification fanout survives a tasks view).
     /// <para><b>Every</b> observer of a project's tasks must hold the same
     /// handle for as long as it observes — rely on the ref-count, do not send
     /// <c>subscribe</c>/<c>unsubscribe</c> ad hoc: a paired
     /// <c>"unsubscribe"</c> from one holder would cancel the count mid-stream,
-    /// silencing the other holders' fanout (WEB-815). The refresh-mode rule is
+    /// silencing the other holders' fanout. The refresh-mode rule is
     /// the same presence either way — realtime TELLS → freeze the REST poll.</para>
     /// If no connection exists yet, subscribing also initiates one (idempotent).
     /// </summary>
@@ -364,7 +362,7 @@ public sealed class WsClient : IDisposable
             SetStatus(WsStatus.Open);
 
             // (Re-)establish every active subscription so membership-pushed
-            // project room changes survive a reconnect (WEB-783 frame).
+            // project room changes survive a reconnect.
             ReplaySubscriptions(connection);
 
             ReleaseConnectGuard();
@@ -507,7 +505,7 @@ public sealed class WsClient : IDisposable
             return;
         }
 
-        // WEB-789: server error frames ({ type: "error", code }).
+        // Server error frames ({ type: "error", code }).
         if (sniffed.Type == "error")
         {
             DispatchError();
