@@ -385,6 +385,7 @@ public sealed class WsClient : IDisposable
 
     private void ScheduleReconnect()
     {
+        lock (_stateLock) { if (!_wantOpen) return; }
         // Only one pending retry at a time; an earlier timer is cancelled rather than left to fire
         // too.
         _reconnectCts?.Cancel();
@@ -530,7 +531,7 @@ public sealed class WsClient : IDisposable
             notification = JsonSerializer.Deserialize<Notification>(payload.GetRawText(), JsonOptions.Default)
                            ?? throw new JsonException("null notification payload");
         }
-        catch (JsonException)
+        catch (Exception ex) when (ex is JsonException or InvalidOperationException)
         {
             // An undecodable or null payload is dropped silently; the socket stays open.
             return;
@@ -720,6 +721,7 @@ public sealed class WsClient : IDisposable
         if (connection is not null)
             await CloseQuietlyAsync(connection).ConfigureAwait(false);
 
+        lock (_stateLock) { if (!_wantOpen) return; }
         await ConnectAsync().ConfigureAwait(false);
     }
 

@@ -79,8 +79,57 @@ public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
         client.Dispose();
     }
 
-    /// <summary>The real connection; <paramref name="afterHandshake"/> runs once the handshake is done, before it returns.</summary>
-    private sealed class HandshakeHook(Action? afterHandshake) : IWebSocketConnection
+    [Fact]
+    public async Task A_notification_frame_without_a_payload_is_dropped_and_later_frames_still_arrive()
+    {
+        using var user = await RealtimeUser.SubscribedAsync(gateway);
+        await using var publisher = await Publisher.ConnectAsync(gateway);
+
+        await publisher.SendAsync("""{"type":"notification"}""");
+
+        await Wait.UntilAsync(() => !user.Tasks.IsEmpty, () => publisher.SendAsync(RealtimeJobTests.TaskFrame("p1")));
+    }
+
+    [Fact]
+    public async Task A_disconnect_during_a_handshake_that_then_fails_leaves_the_client_idle()
+    {
+        using var user = await RealtimeUser.SignInAsync(gateway);
+        WsClient client = null!;
+        client = ClientOver(user, () => new HandshakeHook(() =>
+        {
+            client.Disconnect();
+            throw new WebSocketException("handshake cut off");
+        }));
+
+        await client.ConnectAsync();
+
+        Assert.Equal(WsStatus.Idle, client.Status);
+        client.Dispose();
+    }
+
+    [Fact]
+    public async Task A_disconnect_while_the_token_reconnect_closes_the_old_socket_leaves_the_client_idle()
+    {
+        using var user = await RealtimeUser.SignInAsync(gateway);
+        WsClient client = null!;
+        client = ClientOver(user, () => new HandshakeHook(null, () => client.Disconnect()));
+        await client.ConnectAsync();
+        Assert.Equal(WsStatus.Open, client.Status);
+
+        await user.Services.GetRequiredService<TokenRefreshScheduler>().RefreshNowAsync();
+
+        Assert.Equal(WsStatus.Idle, client.Status);
+        client.Dispose();
+    }
+
+    private static WsClient ClientOver(RealtimeUser user, Func<IWebSocketConnection> connectionFactory) =>
+        new(user.Services.GetRequiredService<AppConfig>(), user.Services.GetRequiredService<TokenRefreshScheduler>(), connectionFactory);
+
+    /// <summary>
+    /// The real connection; <paramref name="afterHandshake"/> runs once the handshake is done, before it returns,
+    /// and <paramref name="onClose"/>, when given, runs in place of the close.
+    /// </summary>
+    private sealed class HandshakeHook(Action? afterHandshake, Action? onClose = null) : IWebSocketConnection
     {
         private readonly SystemWebSocketConnection _inner = new();
 
@@ -96,7 +145,13 @@ public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
 
         public Task<string?> ReceiveMessageAsync(CancellationToken cancellationToken = default) => _inner.ReceiveMessageAsync(cancellationToken);
 
-        public Task CloseAsync(CancellationToken cancellationToken = default) => _inner.CloseAsync(cancellationToken);
+        public Task CloseAsync(CancellationToken cancellationToken = default)
+        {
+            if (onClose is null)
+                return _inner.CloseAsync(cancellationToken);
+            onClose();
+            return Task.CompletedTask;
+        }
 
         public void Dispose() => _inner.Dispose();
     }
