@@ -10,6 +10,7 @@ public sealed class DegradedSessionWatcher : IDisposable
     private readonly IAuthSession _session;
     private readonly IDegradedSessionSignals _signals;
     private bool _subscribed;
+    private bool _disposed;
     /// <summary>
     /// Guards _subscribed and the event wiring, which classifications from different threads may
     /// change at once.
@@ -77,7 +78,7 @@ public sealed class DegradedSessionWatcher : IDisposable
         {
             // The flag stops a second Unavailable result from attaching the handlers twice, which
             // would reclassify twice for each signal.
-            if (_subscribed)
+            if (_subscribed || _disposed)
             {
                 return;
             }
@@ -110,8 +111,15 @@ public sealed class DegradedSessionWatcher : IDisposable
     private void OnSignal(object? sender, EventArgs e) => _ = ReclassifyAsync();
 
     /// <summary>
-    /// Only detaches from the signals; a reclassification already running still finishes and may
-    /// subscribe again.
+    /// Only detaches from the signals; a reclassification already running still finishes.
     /// </summary>
-    public void Dispose() => Unsubscribe();
+    public void Dispose()
+    {
+        lock (_gate)
+        {
+            _disposed = true;
+        }
+
+        Unsubscribe();
+    }
 }

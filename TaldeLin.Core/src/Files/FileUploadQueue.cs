@@ -49,6 +49,7 @@ public sealed class FileUploadQueue
             // Marking the item Uploading before any awaited call lets the popup show it as in
             // progress while the presign request is still pending.
             item.Status = FileUploadItemStatus.Uploading;
+            item.Error = null;
             onItemChanged?.Invoke(item);
 
             try

@@ -44,11 +44,11 @@ public static class ForwardedPayloadValidator
         if (rest.StartsWith("project/", StringComparison.OrdinalIgnoreCase))
         {
             var projectId = rest["project/".Length..];
-            // The id must be 1 to 100 letters, digits, '-' or '_'. For example "project/ab-1_C"
+            // The id must be 1 to 100 ASCII letters, digits, '-' or '_'. For example "project/ab-1_C"
             // passes and "project/" fails.
             return projectId.Length > 0
                 && projectId.Length <= MaxProjectIdLength
-                && projectId.All(c => char.IsLetterOrDigit(c) || c is '-' or '_');
+                && projectId.All(c => char.IsAsciiLetterOrDigit(c) || c is '-' or '_');
         }
 
         return false;

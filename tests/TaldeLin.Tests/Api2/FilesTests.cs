@@ -69,4 +69,17 @@ public sealed class FilesTests(GatewayHost host) : IClassFixture<GatewayHost>
         Assert.Equal((2, 0, 2), (result.Total, result.Succeeded, result.Failed));
         Assert.All(result.Errors, e => Assert.Equal("Project prj_missing not found", e.Message));
     }
+
+    [Fact]
+    public async Task A_failed_item_run_again_ends_done_without_its_old_error()
+    {
+        var me = await host.SignInAsync();
+        var projectId = await me.NewProjectAsync();
+        var item = Item("a.txt", "alpha");
+        await me.Get<FileUploadQueue>().RunAsync("prj_missing", "folder-1", [item]);
+
+        await me.Get<FileUploadQueue>().RunAsync(projectId, "folder-1", [item]);
+
+        Assert.Equal((FileUploadItemStatus.Done, null), (item.Status, item.Error));
+    }
 }

@@ -42,4 +42,31 @@ public class AuthRuleTests
 
         Assert.Equal("UnknownChallenge", failed.ErrorCode);
     }
+
+    [Fact]
+    public async Task A_reclassification_that_ends_after_Dispose_leaves_the_watcher_unsubscribed()
+    {
+        var unavailable = new SessionResult.Unavailable(new HttpRequestException("offline"));
+        var load = new TaskCompletionSource<SessionResult>();
+        var watcher = new DegradedSessionWatcher(new HeldSession(load.Task), new HostSignals());
+        watcher.NotifyClassification(unavailable);
+
+        var running = watcher.ReclassifyAsync();
+        watcher.Dispose();
+        load.SetResult(unavailable);
+        await running;
+
+        Assert.False(watcher.IsSubscribed);
+    }
+
+    /// <summary>A session whose load ends when the test says so.</summary>
+    private sealed class HeldSession(Task<SessionResult> load) : IAuthSession
+    {
+        public Task<SessionResult> LoadSessionAttributesAsync(CancellationToken cancellationToken = default) => load;
+
+        public Task ClearStaleSessionAsync(CancellationToken cancellationToken = default) => Task.CompletedTask;
+
+        public Task<SignInResult> SignInReconcilingAsync(string email, string password, CancellationToken cancellationToken = default) =>
+            throw new NotSupportedException();
+    }
 }

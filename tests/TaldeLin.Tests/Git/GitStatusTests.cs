@@ -92,8 +92,19 @@ public class GitStatusTests
 
         Assert.Equal("invalid branch/ref name: bad..name", (await _git.CreateBranchAsync(repo.Dir, "bad..name")).Error);
         Assert.Equal("invalid branch/ref name: -f", (await _git.CheckoutAsync(repo.Dir, "-f")).Error);
-        Assert.Contains("did not match", (await _git.CheckoutAsync(repo.Dir, "nope")).Error);
+        Assert.Contains("invalid reference", (await _git.CheckoutAsync(repo.Dir, "nope")).Error);
         var missing = Path.Combine(repo.Dir, "missing");
         Assert.Equal($"directory not found: {missing}", (await _git.CheckoutAsync(missing, "main")).Error);
+    }
+
+    [Fact]
+    public async Task Checking_out_a_tracked_file_name_fails_and_keeps_its_edits()
+    {
+        using var repo = new TempRepo();
+        repo.Commit("a.txt", "init");
+        repo.Write("a.txt", "edited\n");
+
+        Assert.Contains("invalid reference", (await _git.CheckoutAsync(repo.Dir, "a.txt")).Error);
+        Assert.Equal("edited\n", File.ReadAllText(Path.Combine(repo.Dir, "a.txt")));
     }
 }

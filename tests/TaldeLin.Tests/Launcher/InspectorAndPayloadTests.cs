@@ -32,6 +32,7 @@ public sealed class InspectorAndPayloadTests
     [InlineData("taldelin://project/a..b", false)]
     [InlineData("taldelin://project/a b", false)]
     [InlineData("taldelin://project/a/b", false)]
+    [InlineData("taldelin://project/한글", false)]
     [InlineData("https://launcher", false)]
     [InlineData(null, false)]
     public void Single_instance_payloads_are_checked_against_the_whitelist(string? payload, bool acceptable, int idLength = 0)

@@ -197,7 +197,7 @@ public sealed class GitStatus
             return GitWriteResult.Fail(string.Format(InvalidRefFormat, branch));
         }
 
-        var result = await _runtime.RunAsync(repoPath, ["checkout", branch], ct: ct).ConfigureAwait(false);
+        var result = await _runtime.RunAsync(repoPath, ["checkout", branch, "--"], ct: ct).ConfigureAwait(false);
         return GitRuntime.ToWriteResult(result, "git checkout failed");
     }
 
