@@ -13,6 +13,11 @@ public sealed class PortProbe
     /// <summary>True when a loopback connect succeeds; throws only when <paramref name="ct"/> is cancelled.</summary>
     public async Task<bool> ProbeAsync(int port, CancellationToken ct = default)
     {
+        if (port is < IPEndPoint.MinPort or > IPEndPoint.MaxPort)
+        {
+            return false;
+        }
+
         foreach (var address in new[] { IPAddress.Loopback, IPAddress.IPv6Loopback })
         {
             ct.ThrowIfCancellationRequested();

@@ -100,6 +100,7 @@ public sealed class ProcessController
             var tokens = ArgvTokenizer.Tokenize(service.Cmd);
             if (tokens.Count == 0)
             {
+                Log(serviceId, "stderr", "[launcher] empty command: " + service.Cmd + "\n");
                 SetStatus(serviceId, ServiceStatus.Crashed);
                 return StartResult.Fail("empty command");
             }
@@ -187,8 +188,9 @@ public sealed class ProcessController
     }
 
     /// <summary>
-    /// The count includes successful tracked stops and port owners that were killed. The result
-    /// always reports success.
+    /// The count includes successful tracked stops, port owners that were killed, and running
+    /// services no longer in the registry (such as a removed user project's). The result always
+    /// reports success.
     /// </summary>
     public async Task<StopAllResult> StopAllAsync(CancellationToken ct = default)
     {
@@ -239,6 +241,15 @@ public sealed class ProcessController
             }
         }
 
+        foreach (var (id, state) in _states)
+        {
+            if (!trackedIds.Contains(id) && state.Process is not null
+                && (await StopAsync(id, ct).ConfigureAwait(false)).Ok)
+            {
+                stopped++;
+            }
+        }
+
         return new StopAllResult(true, stopped);
     }
 
@@ -255,10 +266,11 @@ public sealed class ProcessController
             StopProbingLocked(state);
             stoppingExpected = state.Stopping;
             state.Stopping = false;
+            // Under the lock, so a start that follows the exit sets Running after this status.
+            Log(serviceId, "sys", $"[launcher] process exited (code={exitCode}, signal={signal ?? "none"})\n");
+            // Intentional stop, clean exit (code 0) or exit by signal → stopped. Anything else → crashed.
+            SetStatus(serviceId, stoppingExpected || exitCode == 0 || signal is not null ? ServiceStatus.Stopped : ServiceStatus.Crashed);
         }
-        Log(serviceId, "sys", $"[launcher] process exited (code={exitCode}, signal={signal ?? "none"})\n");
-        // Intentional stop, clean exit (code 0) or exit by signal → stopped. Anything else → crashed.
-        SetStatus(serviceId, stoppingExpected || exitCode == 0 || signal is not null ? ServiceStatus.Stopped : ServiceStatus.Crashed);
     }
 
     /// <summary>

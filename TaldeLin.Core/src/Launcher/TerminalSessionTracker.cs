@@ -204,19 +204,21 @@ public sealed class TerminalSessionTracker
         if (shellPid is null)
         {
             // Resolving may replace the map entry, so the PID and record are read back after the
-            // scan.
+            // scan; a relaunch's record (another launch time) is not the one being stopped.
             await ResolveShellsAsync(ct).ConfigureAwait(false);
-            shellPid = _sessions.TryGetValue(serviceId, out TerminalSession? resolved)
-                ? resolved.ShellPid
-                : null;
-            // The record carrying the resolved PID is needed so IsSameProcess compares its
-            // recorded start time.
-            session = resolved ?? session;
+            if (_sessions.TryGetValue(serviceId, out TerminalSession? resolved) && resolved.LaunchedAtMs == session.LaunchedAtMs)
+            {
+                // The record carrying the resolved PID is needed so IsSameProcess compares its
+                // recorded start time.
+                session = resolved;
+            }
+
+            shellPid = session.ShellPid;
         }
 
         // Removed before the identity check, so a stale entry is dropped even when nothing gets
-        // killed.
-        _sessions.TryRemove(serviceId, out _);
+        // killed; only this exact record goes, as MarkOpened always wins the slot.
+        _sessions.TryRemove(new KeyValuePair<string, TerminalSession>(serviceId, session));
         if (shellPid is not { } pid)
         {
             return false;

@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using TaldeLin.Core.Launcher;
 
 namespace TaldeLin.Tests.Launcher;
@@ -98,6 +99,68 @@ public sealed class ProcessControllerTests : IDisposable
         Assert.Equal(error, controller.Start(id).Error);
 
         Assert.Equal(id == "nope" ? ServiceStatus.Stopped : ServiceStatus.Crashed, controller.GetStatus(id));
+        Assert.Equal(id != "nope", _sink.Logs.Any(l => l.Stream == "stderr" && l.Text.StartsWith("[launcher] ")));
         Assert.Null(controller.GetPid(id));
+    }
+
+    [Fact]
+    public async Task Stop_all_passes_over_a_registry_port_out_of_range()
+    {
+        var controller = Controller(Service("demo-far", "true", 70000));
+
+        Assert.Equal(0, (await controller.StopAllAsync()).Stopped);
+    }
+
+    [Fact]
+    public async Task Stop_all_stops_a_service_whose_user_project_was_removed()
+    {
+        _root.Dir("svc");
+        var registry = new RegistryStore(_root.Safety, []);
+        registry.AddUserProject(new RegistryProject("user-app", "App", "any", "svc", [Service("user-app-web", "sleep 300")], null, null));
+        var controller = new ProcessController(registry, _root.Safety, eventSink: _sink);
+        Assert.True(controller.Start("user-app-web").Ok);
+        var pid = controller.GetPid("user-app-web")!.Value;
+
+        registry.RemoveUserProject("user-app");
+
+        Assert.Equal(1, (await controller.StopAllAsync()).Stopped);
+        Assert.True(await Proc.Until(() => Proc.IsDead(pid)));
+    }
+
+    [Fact]
+    public async Task A_restart_while_the_crash_is_being_handled_ends_running()
+    {
+        using var exitLogged = new ManualResetEventSlim();
+        using var restarted = new ManualResetEventSlim();
+        var hold = new ExitHold(exitLogged, restarted);
+        _root.Dir("svc");
+        var service = Service("demo-x", "bash -c '[ -e ran ] && exec sleep 300; touch ran; exit 1'");
+        var registry = new RegistryStore(_root.Safety, [new RegistryProject("demo", "Demo", "any", "svc", [service], null, null)]);
+        var controller = new ProcessController(registry, _root.Safety, eventSink: hold);
+        Assert.True(controller.Start("demo-x").Ok);
+
+        Assert.True(exitLogged.Wait(TimeSpan.FromSeconds(30)));
+        Assert.True((await controller.RestartAsync("demo-x")).Ok);
+        restarted.Set();
+
+        Assert.True(await Proc.Until(() => hold.Statuses.Contains(ServiceStatus.Crashed)));
+        Assert.Equal(ServiceStatus.Running, controller.GetStatus("demo-x"));
+        await controller.StopAsync("demo-x");
+    }
+
+    /// <summary>Holds the exit handler at its exit log until the restart is done, or for a second.</summary>
+    private sealed class ExitHold(ManualResetEventSlim exitLogged, ManualResetEventSlim restarted) : ILauncherEventSink
+    {
+        public ConcurrentQueue<ServiceStatus> Statuses { get; } = new();
+
+        public void OnLog(string serviceId, string stream, string text)
+        {
+            if (!text.Contains("process exited"))
+                return;
+            exitLogged.Set();
+            restarted.Wait(TimeSpan.FromSeconds(1));
+        }
+
+        public void OnStatus(string serviceId, ServiceStatus status, long? startedAtMs) => Statuses.Enqueue(status);
     }
 }

@@ -18,6 +18,15 @@ public sealed class TerminalSessionTrackerTests
             Task.FromResult<IReadOnlyList<TerminalShellProcess>>(shells);
     }
 
+    private sealed class ScanHook(Action duringScan) : ITerminalShellLocator
+    {
+        public Task<IReadOnlyList<TerminalShellProcess>> FindAsync(CancellationToken ct = default)
+        {
+            duringScan();
+            return Task.FromResult<IReadOnlyList<TerminalShellProcess>>([]);
+        }
+    }
+
     [Fact]
     public async Task Keeps_a_terminal_while_its_port_answers_and_prunes_it_after()
     {
@@ -90,6 +99,22 @@ public sealed class TerminalSessionTrackerTests
         {
             shell.Kill(entireProcessTree: true);
         }
+    }
+
+    [Fact]
+    public async Task A_relaunch_while_stop_scans_for_the_shell_keeps_the_new_slot()
+    {
+        TerminalSessionTracker tracker = null!;
+        tracker = Tracker(new ScanHook(() =>
+        {
+            _now += 1000;
+            tracker.MarkOpened("web", "win", "Web", null, "/run/web.cmd");
+        }));
+        tracker.MarkOpened("web", "win", "Web", null, "/run/web.cmd");
+
+        Assert.False(await tracker.StopAsync("web"));
+
+        Assert.True(tracker.IsOpen("web"));
     }
 
     [Fact]
