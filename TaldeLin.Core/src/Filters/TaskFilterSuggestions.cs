@@ -95,7 +95,7 @@ public static class TaskFilterSuggestions
         // examined, so "assignee: " still offers assignee values.
         if (token.Length == 0 && cursor > 0)
         {
-            var end = cursor;
+            var end = Math.Min(cursor, query.Length);
             while (end > 0 && query[end - 1] == ' ')
                 end--;
             if (end == 0)

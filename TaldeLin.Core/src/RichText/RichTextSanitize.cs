@@ -12,7 +12,7 @@ public static class RichTextSanitize
         var token = raw.Split(',')[0];
         // With 1 to 4 digits and no sign, the value is at most 9999, which int.Parse cannot
         // overflow. A leading '-' or '+' returns null.
-        if (!Regex.IsMatch(token, @"^[0-9]{1,4}$")) return null;
+        if (!Regex.IsMatch(token, @"^[0-9]{1,4}\z")) return null;
 
         var parsed = int.Parse(token, System.Globalization.CultureInfo.InvariantCulture);
         // Out-of-range input is clamped rather than rejected. For example "9999" with min 1 and max

@@ -78,6 +78,12 @@ public class FiltersTests
     }
 
     [Fact]
+    public void A_cursor_past_the_end_reads_as_the_end() =>
+        Assert.Equal(
+            TaskFilterSuggestions.GetFilterSuggestions("status:done ", 12, Ctx),
+            TaskFilterSuggestions.GetFilterSuggestions("status:done ", 30, Ctx));
+
+    [Fact]
     public void TaskPermissionsBoardViewAndDeprecated()
     {
         var viaGrants = new ProjectPermissionFields

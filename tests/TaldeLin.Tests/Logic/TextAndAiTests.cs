@@ -14,6 +14,7 @@ public class TextAndAiTests
     [InlineData("-3", null)]
     [InlineData("12345", null)]
     [InlineData(" 7", null)]
+    [InlineData("7\n", null)]
     [InlineData(null, null)]
     [InlineData("١٢", null)]
     public void ParseStrictInt(string? raw, int? expected) => Assert.Equal(expected, RichTextSanitize.ParseStrictInt(raw, 1, 100));
