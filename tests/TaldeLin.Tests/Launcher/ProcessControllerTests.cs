@@ -10,11 +10,13 @@ public sealed class ProcessControllerTests : IDisposable
 
     public void Dispose() => _root.Dispose();
 
-    private ProcessController Controller(params RegistryService[] services)
+    private ProcessController Controller(params RegistryService[] services) =>
+        new(Registry(services), _root.Safety, eventSink: _sink);
+
+    private RegistryStore Registry(params RegistryService[] services)
     {
         _root.Dir("svc");
-        var registry = new RegistryStore(_root.Safety, [new RegistryProject("demo", "Demo", "any", "svc", services, null, null)]);
-        return new ProcessController(registry, _root.Safety, eventSink: _sink);
+        return new RegistryStore(_root.Safety, [new RegistryProject("demo", "Demo", "any", "svc", services, null, null)]);
     }
 
     private static RegistryService Service(string id, string cmd, int? port = null, string cwd = "svc") =>
@@ -114,8 +116,7 @@ public sealed class ProcessControllerTests : IDisposable
     [Fact]
     public async Task Stop_all_stops_a_service_whose_user_project_was_removed()
     {
-        _root.Dir("svc");
-        var registry = new RegistryStore(_root.Safety, []);
+        var registry = Registry();
         registry.AddUserProject(new RegistryProject("user-app", "App", "any", "svc", [Service("user-app-web", "sleep 300")], null, null));
         var controller = new ProcessController(registry, _root.Safety, eventSink: _sink);
         Assert.True(controller.Start("user-app-web").Ok);
@@ -133,10 +134,8 @@ public sealed class ProcessControllerTests : IDisposable
         using var exitLogged = new ManualResetEventSlim();
         using var restarted = new ManualResetEventSlim();
         var hold = new ExitHold(exitLogged, restarted);
-        _root.Dir("svc");
         var service = Service("demo-x", "bash -c '[ -e ran ] && exec sleep 300; touch ran; exit 1'");
-        var registry = new RegistryStore(_root.Safety, [new RegistryProject("demo", "Demo", "any", "svc", [service], null, null)]);
-        var controller = new ProcessController(registry, _root.Safety, eventSink: hold);
+        var controller = new ProcessController(Registry(service), _root.Safety, eventSink: hold);
         Assert.True(controller.Start("demo-x").Ok);
 
         Assert.True(exitLogged.Wait(TimeSpan.FromSeconds(30)));

@@ -62,10 +62,7 @@ public class RealtimeRuleTests(GatewayHost gateway) : IClassFixture<GatewayHost>
         using var user = await RealtimeUser.SignInAsync(gateway);
         WsClient client = null!;
         var connections = 0;
-        client = new WsClient(
-            user.Services.GetRequiredService<AppConfig>(),
-            user.Services.GetRequiredService<TokenRefreshScheduler>(),
-            () => new HandshakeHook(++connections == 1 ? Reconnect : null));
+        client = ClientOver(user, () => new HandshakeHook(++connections == 1 ? Reconnect : null));
         void Reconnect()
         {
             client.Disconnect();
