@@ -3,7 +3,7 @@ namespace TaldeLin.Contracts.Generated.CommentItem;
 #nullable enable
 
 [System.CodeDom.Compiler.GeneratedCode("NJsonSchema", "11.6.1.0 (Newtonsoft.Json v13.0.0.0)")]
-public record CommentItemParentCommentId
+public record CommentItemParentCommentId : TaldeLin.Contracts.Json.IRawStringWrapper
 {
     private System.Collections.Generic.IDictionary<string, object>? _additionalProperties;
 

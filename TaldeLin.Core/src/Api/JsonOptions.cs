@@ -4,6 +4,7 @@ using TaldeLin.Contracts.Generated.Doc;
 using TaldeLin.Contracts.Generated.File;
 using TaldeLin.Contracts.Generated.Project;
 using TaldeLin.Contracts.Generated.Comment;
+using TaldeLin.Contracts.Generated.CommentItem;
 using TaldeLin.Contracts.Generated.ProjectBookmarksResponse;
 using TaldeLin.Contracts.Json;
 
@@ -22,6 +23,6 @@ public static class JsonOptions
     public static readonly JsonSerializerOptions Default = new()
     {
         PropertyNameCaseInsensitive = false,
-        Converters = { new JsonStringEnumConverter(), new NullableWrapperStringConverter<DocParentId>(), new NullableWrapperStringConverter<FileParentId>(), new NullableWrapperStringConverter<ProjectClientLeadGmail>(), new NullableWrapperStringConverter<CommentParentCommentId>(), new NullableWrapperStringConverter<ProjectBookmarksResponseUpdatedAt>() },
+        Converters = { new JsonStringEnumConverter(), new NullableWrapperStringConverter<DocParentId>(), new NullableWrapperStringConverter<FileParentId>(), new NullableWrapperStringConverter<ProjectClientLeadGmail>(), new NullableWrapperStringConverter<CommentParentCommentId>(), new NullableWrapperStringConverter<CommentItemParentCommentId>(), new NullableWrapperStringConverter<ProjectBookmarksResponseUpdatedAt>() },
     };
 }

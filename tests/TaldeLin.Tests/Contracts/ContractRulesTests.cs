@@ -1,4 +1,7 @@
+using System.Text.Json;
 using TaldeLin.Contracts;
+using TaldeLin.Contracts.Generated.CommentItem;
+using TaldeLin.Core.Api;
 using TaskStatus = TaldeLin.Contracts.Generated.TaskStatus.TaskStatus;
 
 namespace TaldeLin.Tests.Contracts;
@@ -39,5 +42,15 @@ public class ContractRulesTests
         Assert.Equal("To Do", Enums.StatusLabel(TaskStatus.TODO));
         Assert.Equal("Scheduled", Enums.StatusLabel(TaskStatus.SCHEDULED));
         Assert.Equal("Documented", Enums.StatusLabel(TaskStatus.DOCUMENTED));
+    }
+
+    [Fact]
+    public void A_reply_comment_item_holds_its_parent_comment_id_as_a_string()
+    {
+        var item = JsonSerializer.Deserialize<CommentItem>(
+            """{"PK":"Task_t1","SK":"Comment_c2","comment_id":"c2","task_id":"t1","parent_comment_id":"c1","author_gmail":"a@b.c","body":"yes","visibility":"INTERNAL","mentions":[],"attachments":[],"edit_history":[],"created_at":"2025-01-01","updated_at":"2025-01-01"}""",
+            JsonOptions.Default)!;
+
+        Assert.Equal("\"c1\"", JsonSerializer.Serialize(item.ParentCommentId, JsonOptions.Default));
     }
 }
