@@ -14,16 +14,20 @@ public sealed class TokenRefreshScheduler : IDisposable
     /// 11:55.
     /// </summary>
     private static readonly TimeSpan RefreshMargin = TimeSpan.FromMinutes(5);
+    /// <summary>A timed refresh that failed for a transient reason runs again after this wait.</summary>
+    private const int RetryDelayMs = 30_000;
     private readonly ICognitoAuthClient _authClient;
     private readonly ITokenStore _tokenStore;
+    private readonly IDelayProvider _delay;
     private Timer? _timer;
     private readonly object _timerLock = new();
     private bool _disposed;
 
-    public TokenRefreshScheduler(ICognitoAuthClient authClient, ITokenStore tokenStore)
+    public TokenRefreshScheduler(ICognitoAuthClient authClient, ITokenStore tokenStore, IDelayProvider? delay = null)
     {
         _authClient = authClient;
         _tokenStore = tokenStore;
+        _delay = delay ?? new SystemDelayProvider();
     }
 
     /// <summary>Fires when tokens are successfully refreshed.</summary>
@@ -92,13 +96,23 @@ public sealed class TokenRefreshScheduler : IDisposable
     }
 
     /// <summary>
-    /// Called on a thread-pool thread with no cancellation token; a failed refresh schedules no
-    /// further timer.
+    /// Called on a thread-pool thread with no cancellation token; after a transient failure the
+    /// timer fires again once RetryDelayMs has passed. A rejected refresh token is not retried.
     /// </summary>
-    private void OnTimerElapsed(object? state)
+    private async void OnTimerElapsed(object? state)
     {
-        // Fire and forget
-        _ = RefreshNowAsync();
+        try
+        {
+            await RefreshNowAsync().ConfigureAwait(false);
+        }
+        catch (Exception ex)
+        {
+            if (AuthSession.ClassifyAuthError(ex) == AuthErrorKind.Unauthenticated)
+                return;
+            await _delay.DelayAsync(RetryDelayMs, CancellationToken.None).ConfigureAwait(false);
+            lock (_timerLock)
+                _timer?.Change(TimeSpan.Zero, Timeout.InfiniteTimeSpan);
+        }
     }
 
     public void Dispose()

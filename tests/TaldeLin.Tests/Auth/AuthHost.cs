@@ -83,6 +83,16 @@ internal sealed class NoDelay : IDelayProvider
     public Task DelayAsync(int milliseconds, CancellationToken cancellationToken) => Task.CompletedTask;
 }
 
+/// <summary>Runs an action in place of each wait, such as the network coming back.</summary>
+internal sealed class OnDelay(Action action) : IDelayProvider
+{
+    public Task DelayAsync(int milliseconds, CancellationToken cancellationToken)
+    {
+        action();
+        return Task.CompletedTask;
+    }
+}
+
 internal sealed class HostSignals : IDegradedSessionSignals
 {
     public event EventHandler? ConnectivityRestored;

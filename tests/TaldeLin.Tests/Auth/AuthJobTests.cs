@@ -107,6 +107,27 @@ public class AuthJobTests
     }
 
     [Fact]
+    public async Task A_timed_refresh_that_fails_offline_runs_again_after_the_wait()
+    {
+        string email = CognitoUsers.Add();
+        var flaky = new FlakyAuthClient(new CognitoAuthClient(AuthHost.Config));
+        using var sp = AuthHost.Build(
+            before: s => s.AddSingleton<IDelayProvider>(new OnDelay(() => flaky.Offline = false)),
+            after: s => s.AddSingleton<ICognitoAuthClient>(flaky));
+        var tokens = await AuthHost.SignInAsync(sp, email);
+        await sp.GetRequiredService<ITokenStore>().SaveAsync(tokens with { ExpiresAtUtc = DateTimeOffset.UtcNow.AddMinutes(1) });
+        var scheduler = sp.GetRequiredService<TokenRefreshScheduler>();
+        var refreshed = new TaskCompletionSource<AuthTokens>(TaskCreationOptions.RunContinuationsAsynchronously);
+        scheduler.TokensRefreshed += t => refreshed.TrySetResult(t);
+        flaky.Offline = true;
+
+        scheduler.Start();
+        await refreshed.Task.WaitAsync(TimeSpan.FromSeconds(10));
+
+        Assert.Equal(2, flaky.RefreshCalls);
+    }
+
+    [Fact]
     public async Task Sign_out_revokes_the_refresh_token_and_clears_the_stored_tokens()
     {
         string email = CognitoUsers.Add();
